@@ -13,6 +13,7 @@ namespace LibreriaPersistencia.Repositorios
     {
         private readonly string _botToken;
         private readonly string _chatId;
+        private readonly string _baseUrl;
 
         /// <summary>
         /// A null settings object leaves the token and chat id null instead of throwing.
@@ -21,13 +22,14 @@ namespace LibreriaPersistencia.Repositorios
         {
             _botToken = settings?.BotToken;
             _chatId = settings?.ChatId;
+            _baseUrl = settings?.BaseUrl ?? "https://api.telegram.org/";
         }
 
         public async Task EnviarMensajeAsync(string mensaje)
         {
             // The message is URL-escaped because it goes in the query string. A null message is
             // sent as empty text.
-            var url = $"https://api.telegram.org/bot{_botToken}/sendMessage?chat_id={_chatId}&text={Uri.EscapeDataString(mensaje ?? string.Empty)}";
+            var url = $"{_baseUrl}bot{_botToken}/sendMessage?chat_id={_chatId}&text={Uri.EscapeDataString(mensaje ?? string.Empty)}";
             using (var httpClient = new HttpClient())
             {
                 var response = await httpClient.GetAsync(url);

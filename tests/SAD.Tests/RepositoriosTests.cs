@@ -1,0 +1,76 @@
+using System.Net.Http;
+using System.Text.Json;
+using LibreriaPersistencia.Configuraciones;
+using LibreriaPersistencia.Modelos;
+using LibreriaPersistencia.Repositorios;
+using Microsoft.Extensions.Options;
+using Xunit;
+
+namespace SAD.Tests
+{
+    /// <summary>
+    /// The library's repositories against the running web API and Telegram stand-ins, joined as Program joins them.
+    /// </summary>
+    public class RepositoriosTests
+    {
+        private static readonly HttpClient http = new HttpClient { BaseAddress = new Uri(Entorno.ApiBaseUrl) };
+        private static readonly IOptions<ApiSettings> api = Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl });
+        private static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Fact]
+        public async Task RegistroYLogin()
+        {
+            var repo = new usuarioRepositorio(http, api);
+            var usuario = "u" + Unico();
+            Assert.True(await repo.registro(new modeloUsuarios { Usuario = usuario, Contraseña = "clave1", Nombre = "Prueba", Apellido = "Test", Id_rol = 3 }));
+
+            var sesion = await repo.login(usuario, "clave1");
+            Assert.Equal(usuario, sesion.Usuario);
+            Assert.Equal(3, sesion.Id_rol);
+            Assert.Null(await repo.login(usuario, "otra"));
+        }
+
+        [Fact]
+        public async Task TrasladoEnTransitoHastaSuRecepcion()
+        {
+            var traslados = new trasladoRepositorio(http, api);
+            var recepciones = new recepcionRepositorio(http, api);
+            var origen = "X" + Unico();
+            var n = await traslados.registrar(new modeloTraslado { origen = origen, monto = 50m, emisario = "Luis", cantidad_billetes = 5, id_sucursal = 2, fecha_envio = DateTime.Now, fecha_registro = DateTime.Now });
+            Assert.True(n > 0);
+
+            var deOrigen = await traslados.ObtenerTrasladosTransito(origen);
+            Assert.Equal(n, Assert.Single(deOrigen).numero_orden);
+            Assert.Contains(await traslados.ObtenerTrasladosTransito(), t => t.numero_orden == n);
+            Assert.False(await recepciones.Existe(n));
+
+            Assert.True(await recepciones.registrar(new modeloRecepcion { numero_traslado = n, destino = "S01", monto = 50m, fecha_recepcion = DateTime.Now, fecha_registro = DateTime.Now }) > 0);
+            Assert.True(await recepciones.Existe(n));
+            Assert.DoesNotContain(await traslados.ObtenerTrasladosTransito(), t => t.numero_orden == n);
+        }
+
+        [Fact]
+        public async Task AbonoRegistradoSeLista()
+        {
+            var repo = new abonosRepositorio(http, api);
+            var emisario = "E" + Unico();
+            var n = await repo.registrar(new modeloAbonos { id_cuenta = 1, monto = 120.5m, emisario = emisario, fecha_abono = DateTime.Today, fecha_registro = DateTime.Now });
+
+            var abono = Assert.Single(await repo.ObtenerAbonos(), a => a.emisario == emisario);
+            Assert.Equal(n, abono.numero_orden);
+            Assert.Equal(120.5m, abono.monto);
+        }
+
+        [Fact]
+        public async Task TelegramRecibeElMensaje()
+        {
+            var texto = "Prueba " + Unico() + " ñ & ?";
+            await new telegramRepositorio(Entorno.Telegram).EnviarMensajeAsync(texto);
+            Assert.Contains(texto, JsonSerializer.Deserialize<List<string>>(await http.GetStringAsync("telegram/mensajes")));
+
+            var ajeno = Entorno.Telegram;
+            ajeno.ChatId = "999";
+            await Assert.ThrowsAsync<HttpRequestException>(() => new telegramRepositorio(ajeno).EnviarMensajeAsync(texto));
+        }
+    }
+}

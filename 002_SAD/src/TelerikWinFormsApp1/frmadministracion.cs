@@ -561,7 +561,7 @@ namespace TelerikWinFormsApp1
                 }
                 if (txtNumeroDep.Text == "")
                 {
-                    errorProvider1.SetError(this.txtNumeroDep, "El campo de Emisario no puede estar vacio");
+                    errorProvider1.SetError(this.txtNumeroDep, "El campo de Numero de Deposito no puede estar vacio");
                     return;
                 }
                 if (txtEmisarioDep.Text == "")
@@ -1580,8 +1580,10 @@ namespace TelerikWinFormsApp1
         private void administracionForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Closing this window ends the whole application, including after the login dialog
-            // from logout is closed.
+            // from logout is closed. Under Mono, Exit from inside this modal loop leaves
+            // Application.Run waiting; ExitThread ends it.
             Application.Exit();
+            Application.ExitThread();
         }
 
         private void administracionForm_KeyDown(object sender, KeyEventArgs e)

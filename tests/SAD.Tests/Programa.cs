@@ -1,0 +1,142 @@
+using System.Collections.Concurrent;
+using System.Reflection;
+using TelerikWinFormsApp1;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SAD.Tests
+{
+    /// <summary>
+    /// Starts the program as a user does (Program.Main, from the folder where appsettings.json and
+    /// log4net.config lie) and lets a test act on its forms, wait for what they show and answer their
+    /// message boxes. Dispose ends the program with Application.Exit. Every run uses the same STA
+    /// thread, since Mono's WindowsFormsSynchronizationContext posts to the first UI thread it saw.
+    /// </summary>
+    public sealed class Programa : IDisposable
+    {
+        private static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
+        private static Control marshal;
+        private static readonly Thread hilo = Hilo();
+        private readonly ManualResetEventSlim terminado = new ManualResetEventSlim();
+        private Form login;
+
+        private static Thread Hilo()
+        {
+            // Only locals inside the thread: it starts while this type is still being initialized.
+            var listo = new ManualResetEventSlim();
+            Control control = null;
+            var trabajos = cola;
+            var h = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                listo.Set();
+                foreach (var accion in trabajos.GetConsumingEnumerable()) accion();
+            }) { IsBackground = true };
+            h.SetApartmentState(ApartmentState.STA);
+            h.Start();
+            listo.Wait();
+            marshal = control;
+            return h;
+        }
+
+        public Programa()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            cola.Add(() =>
+            {
+                try { typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
+                finally { terminado.Set(); }
+            });
+            login = Esperar(() => Abiertos().FirstOrDefault(f => f is frmLogin && f.IsHandleCreated && f.Visible));
+        }
+
+        private static Form[] Abiertos()
+        {
+            try { return Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { return new Form[0]; }
+        }
+
+        /// <summary>Runs f on the program's UI thread and returns its result.</summary>
+        public T En<T>(Func<T> f)
+        {
+            var llamada = marshal.BeginInvoke(f);
+            if (!llamada.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30))) throw new TimeoutException("El hilo de la interfaz no responde");
+            return (T)marshal.EndInvoke(llamada);
+        }
+
+        public void En(Action a) => En(() => { a(); return 0; });
+
+        /// <summary>Posts a (click) action without waiting, since it may open a modal dialog.</summary>
+        public void Lanzar(Action a) => marshal.BeginInvoke(a);
+
+        public T Esperar<T>(Func<T> condicion, int segundos = 20) where T : class
+        {
+            for (var fin = DateTime.Now.AddSeconds(segundos); DateTime.Now < fin; Thread.Sleep(100))
+            {
+                var r = En(condicion);
+                if (r != null) return r;
+            }
+            throw new TimeoutException("No se cumplió la espera");
+        }
+
+        public void Esperar(Func<bool> condicion) => Esperar(() => condicion() ? "" : null);
+
+        public TForm Formulario<TForm>() where TForm : Form =>
+            (TForm)Esperar(() => Abiertos().LastOrDefault(f => f is TForm && f.Visible));
+
+        /// <summary>Waits for a message box (RadMessageBox or MessageBox), answers it and returns its text.</summary>
+        public string Responder(DialogResult respuesta = DialogResult.OK)
+        {
+            var caja = Esperar(() => Abiertos().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name.Contains("MessageBox")));
+            return En(() =>
+            {
+                var texto = string.Join(" ", Controles(caja).OfType<Label>().Select(l => l.Text));
+                caja.DialogResult = respuesta;
+                return texto;
+            });
+        }
+
+        public static IEnumerable<Control> Controles(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Controles(h)));
+
+        /// <summary>A form's designer field, as its own handlers see it.</summary>
+        public static T Campo<T>(object form, string nombre) =>
+            (T)form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        /// <summary>Signs in through frmLogin and returns the menu once its Load has filled the combos.</summary>
+        public frmadministracion Entrar(string usuario, string contrasena)
+        {
+            En(() =>
+            {
+                Campo<Control>(login, "txtNombreUsuario").Text = usuario;
+                Campo<Control>(login, "txtContrasena").Text = contrasena;
+            });
+            Lanzar(() => Campo<Button>(login, "btnIniciarSesion").PerformClick());
+            var menu = Formulario<frmadministracion>();
+            Esperar(() => Campo<ComboBox>(menu, "cbboxServicios").Items.Count > 1);
+            return menu;
+        }
+
+        /// <summary>Presses a key on a form, as KeyPreview hands it to the form's KeyDown.</summary>
+        public static void Tecla(Form form, Keys tecla) =>
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(tecla) });
+
+        public static string Log() =>
+            File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SAD.log"));
+
+        public void Dispose()
+        {
+            // Mono's Application.Exit does not unwind nested modal loops: close the dialogs top down.
+            for (var i = 0; i < 20 && !terminado.IsSet; i++)
+            {
+                Lanzar(() =>
+                {
+                    var dialogo = Abiertos().LastOrDefault(f => f.Visible && f.Modal);
+                    if (dialogo != null) dialogo.Close(); else Application.Exit();
+                });
+                terminado.Wait(500);
+            }
+        }
+    }
+}

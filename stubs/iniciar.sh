@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts what SAD talks to, on this machine only: PostgreSQL with the SPDV schema and seed,
 # the web API and Telegram stand-in (stubs/Servidor) and the SQL Server stand-in (stubs/ServidorSql).
-# A stand-in already listening on its port is left running. Expects `dotnet build SAD.sln` first.
+# A stand-in already listening on its port is left running. Expects `dotnet build SAD.slnx` first.
 # With --nuevo, running stand-ins are stopped first and the SPDV database is loaded afresh.
 set -euo pipefail
 raiz=$(cd "$(dirname "$0")/.." && pwd)

@@ -89,12 +89,14 @@ namespace SAD.Tests
         public string Responder(DialogResult respuesta = DialogResult.OK)
         {
             var caja = Esperar(() => Abiertos().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name.Contains("MessageBox")));
-            return En(() =>
+            var texto = En(() =>
             {
-                var texto = string.Join(" ", Controles(caja).OfType<Label>().Select(l => l.Text));
                 caja.DialogResult = respuesta;
-                return texto;
+                return string.Join(" ", Controles(caja).OfType<Label>().Select(l => l.Text));
             });
+            // Its modal loop must have ended before the program may end.
+            Esperar(() => !caja.IsHandleCreated);
+            return texto;
         }
 
         public static IEnumerable<Control> Controles(Control c) =>
@@ -137,6 +139,8 @@ namespace SAD.Tests
                 });
                 terminado.Wait(500);
             }
+            // A quit message left in the thread's queue would end the next run's Application.Run.
+            cola.Add(Application.DoEvents);
         }
     }
 }

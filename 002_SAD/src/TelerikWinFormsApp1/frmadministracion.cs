@@ -1567,12 +1567,13 @@ namespace TelerikWinFormsApp1
             if (confirmar == DialogResult.Yes)
             {
                 // The form is hidden, not closed, because closing raises FormClosed, which exits
-                // the application. Once the login dialog closes, this form closes and the
-                // application ends.
+                // the application. Once the login dialog returns (closed, or hidden by a new
+                // sign-in whose menu was then closed), this form closes and the application ends;
+                // a hidden dialog closes through DialogResult, which raises FormClosed.
                 this.Hide();
                 Form login = _serviceProvider.GetService(typeof(frmLogin)) as Form;
-                login.FormClosed += (s, args) => this.Close();
                 login.ShowDialog();
+                this.DialogResult = DialogResult.Cancel;
             }
 
         }
@@ -1581,7 +1582,10 @@ namespace TelerikWinFormsApp1
         {
             // Closing this window ends the whole application, including after the login dialog
             // from logout is closed. Under Mono, Exit from inside this modal loop leaves
-            // Application.Run waiting; ExitThread ends it.
+            // Application.Run waiting; ExitThread ends it. A menu opened from the logout login
+            // leaves the exit to the hidden menu below it: Exit here would dispose the forms whose
+            // modal loops are still running.
+            if (Application.OpenForms.OfType<frmadministracion>().Any(f => f != this)) return;
             Application.Exit();
             Application.ExitThread();
         }

@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Text.Json;
 using LibreriaPersistencia.Configuraciones;
 using LibreriaPersistencia.Modelos;
 using LibreriaPersistencia.Repositorios;
@@ -7,6 +6,7 @@ using Microsoft.Extensions.Options;
 using SAD.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
+using static SAD.Tests.Entorno;
 using static SAD.Tests.Programa;
 
 namespace SAD.Tests
@@ -14,28 +14,13 @@ namespace SAD.Tests
     /// <summary>Jobs 11-13: the F1, F2 and F3 dialogs, opened from the menu's KeyDown as a user opens them.</summary>
     public class DialogosTests
     {
-        private static readonly HttpClient http = new HttpClient { BaseAddress = new Uri(Entorno.ApiBaseUrl) };
         private static readonly Random azar = new Random();
-
-        private static List<T> Listar<T>(string ruta) => JsonSerializer.Deserialize<List<T>>(http.GetStringAsync(ruta).Result);
-
-        private static bool Mensaje(string texto) => Listar<string>("telegram/mensajes").Contains(texto);
-
-        /// <summary>Waits on the test thread for what the stand-ins hold.</summary>
-        private static void Hasta(Func<bool> condicion)
-        {
-            for (var fin = DateTime.Now.AddSeconds(20); !condicion(); Thread.Sleep(100))
-                if (DateTime.Now > fin) throw new TimeoutException("No se cumplió la espera");
-        }
 
         private static TForm Abrir<TForm>(Programa programa, Form menu, Keys tecla) where TForm : Form
         {
             programa.Lanzar(() => Tecla(menu, tecla));
             return programa.Formulario<TForm>();
         }
-
-        private static void Pulsar(Programa programa, object form, string boton) =>
-            programa.Lanzar(() => Campo<Button>(form, boton).PerformClick());
 
         [Fact]
         public void VentasDelDiaSeGuardanUnaVezYSalenEnElRegistro()
@@ -53,17 +38,18 @@ namespace SAD.Tests
                     Campo<DateTimePicker>(ventas, "dttFechaVentas").Value = dia;
                     Campo<Control>(ventas, "txtMontoVentas").Text = valor.ToString();
                 });
-                Pulsar(programa, ventas, "btnGuardarVentas");
+                programa.Pulsar(ventas, "btnGuardarVentas");
                 Assert.Contains(respuesta, programa.Responder());
-                Pulsar(programa, ventas, "btnCancelarVentas");
+                programa.Pulsar(ventas, "btnCancelarVentas");
             }
-            Hasta(() => Mensaje($"Se registraron ventas por: {monto}$ en la sucursal: Tienda Central, del día: {dia:dd/MM/yyyy}"));
+            var aviso = $"Se registraron ventas por: {monto}$ en la sucursal: Tienda Central, del día: {dia:dd/MM/yyyy}";
+            Assert.Equal(aviso, Mensaje(aviso));
             var venta = Assert.Single(Listar<modeloVentas>("ventas/listar"), v => v.codigo == "S01" && v.fecha.Date == dia);
             Assert.Equal(monto, venta.monto);
 
             // Registro of S01 from that day on shows the sale as income.
             var grid = Campo<RadGridView>(menu, "gridReporteSucursales");
-            Pulsar(programa, menu, "btn_registro");
+            programa.Pulsar(menu, "btn_registro");
             programa.En(() =>
             {
                 Campo<DateTimePicker>(menu, "dttFechaInicio").Value = dia;
@@ -82,7 +68,7 @@ namespace SAD.Tests
             foreach (var (texto, error) in new[] { ("", "El campo monto no puede estar vacio"), ("0", "El campo monto no puede ser 0") })
             {
                 programa.En(() => monto.Text = texto);
-                Pulsar(programa, ventas, "btnGuardarVentas");
+                programa.Pulsar(ventas, "btnGuardarVentas");
                 programa.Esperar(() => Campo<ErrorProvider>(ventas, "error").GetError(monto) == error);
             }
         }
@@ -90,7 +76,7 @@ namespace SAD.Tests
         [Fact]
         public async Task TrasladosEnTransitoSeFiltranYElElegidoSeRecibe()
         {
-            var repositorio = new trasladoRepositorio(http, Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl }));
+            var repositorio = new trasladoRepositorio(Api, Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl }));
             var monto = azar.Next(1000, 99999);
             int Registrar(string origen) => repositorio.registrar(new modeloTraslado { origen = origen, monto = monto, emisario = "Luis", cantidad_billetes = 3, id_sucursal = 1, fecha_envio = DateTime.Now, fecha_registro = DateTime.Now }).Result;
             int n = Registrar("S04"), otro = Registrar("S02");
@@ -114,12 +100,12 @@ namespace SAD.Tests
             Listado(null, true);
 
             programa.En(() => grid.CurrentRow = grid.Rows.First(r => Equals(r.Cells["numero_orden"].Value, n)));
-            Pulsar(programa, dialogo, "btnSeleccionarTrasTransito");
+            programa.Pulsar(dialogo, "btnSeleccionarTrasTransito");
             programa.Esperar(() => !dialogo.Visible);
             Assert.Equal((n.ToString(), "Sucursal Este", monto.ToString(), "Recepción"), programa.En(() =>
                 (menu.txtNumeroTraslado.Text, menu.txtOrigenTraslado.Text, menu.txtMontoRecibido.Text, Campo<Control>(menu, "lbl_titulo").Text)));
 
-            Pulsar(programa, menu, "btnGuardarRecepcion");
+            programa.Pulsar(menu, "btnGuardarRecepcion");
             Assert.Contains("Recepcion registrada exitosamente", programa.Responder());
             Assert.DoesNotContain(await repositorio.ObtenerTrasladosTransito(), t => t.numero_orden == n);
         }
@@ -142,11 +128,12 @@ namespace SAD.Tests
                 Campo<Control>(abonos, "txtMontoAbono").Text = Campo<Control>(abonos, "txtConfirmarMonto").Text = monto.ToString();
                 Campo<Control>(abonos, "txtEmisarioAbono").Text = emisario;
             });
-            Pulsar(programa, abonos, "btnGuardarAbono");
+            programa.Pulsar(abonos, "btnGuardarAbono");
             Assert.Contains("Abono registrado exitosamente", programa.Responder());
             var abono = Assert.Single(Listar<modeloAbonos>("abonos/listar"), a => a.emisario == emisario);
             Assert.Equal((2, (decimal)monto, fecha), (abono.id_cuenta, abono.monto, abono.fecha_abono.Date));
-            Hasta(() => Mensaje($"Se realizó un abono de:{monto} en la sucursal: Tienda Central, de origen: Cuenta de ahorros. Entregado por el emisario: {emisario}$"));
+            var aviso = $"Se realizó un abono de:{monto} en la sucursal: Tienda Central, de origen: Cuenta de ahorros. Entregado por el emisario: {emisario}$";
+            Assert.Equal(aviso, Mensaje(aviso));
         }
 
         [Fact]
@@ -158,11 +145,11 @@ namespace SAD.Tests
             programa.Esperar(() => Campo<RadMultiColumnComboBox>(abonos, "cbbCuentasAbonos").DataSource != null);
             Control confirmar = Campo<Control>(abonos, "txtConfirmarMonto"), emisario = Campo<Control>(abonos, "txtEmisarioAbono");
             programa.En(() => { Campo<Control>(abonos, "txtMontoAbono").Text = monto.ToString(); confirmar.Text = (monto + 1).ToString(); emisario.Text = "Pedro"; });
-            Pulsar(programa, abonos, "btnGuardarAbono");
+            programa.Pulsar(abonos, "btnGuardarAbono");
             Assert.Contains("Los montos no coinciden", programa.Responder());
 
             programa.En(() => { confirmar.Text = monto.ToString(); emisario.Text = ""; });
-            Pulsar(programa, abonos, "btnGuardarAbono");
+            programa.Pulsar(abonos, "btnGuardarAbono");
             programa.Esperar(() => Campo<ErrorProvider>(abonos, "error").GetError(emisario) == "El campo emisario no puede estar vacio");
             Assert.DoesNotContain(Listar<modeloAbonos>("abonos/listar"), a => a.monto == monto || a.monto == monto + 1);
         }

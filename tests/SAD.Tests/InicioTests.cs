@@ -32,7 +32,7 @@ namespace SAD.Tests
                 Campo<Control>(login, "txtNombreUsuario").Text = "admin";
                 Campo<Control>(login, "txtContrasena").Text = "mala";
             });
-            programa.Lanzar(() => Campo<Button>(login, "btnIniciarSesion").PerformClick());
+            programa.Pulsar(login, "btnIniciarSesion");
             Assert.Contains("Usuario o Contraseña incorrecto", programa.Responder());
 
             var menu = programa.Entrar("supervisor", "super123");

@@ -1,4 +1,3 @@
-using System.Text.Json;
 using System.Text.RegularExpressions;
 using LibreriaPersistencia.Configuraciones;
 using LibreriaPersistencia.Modelos;
@@ -7,6 +6,7 @@ using Microsoft.Extensions.Options;
 using Telerik.WinControls.UI;
 using TelerikWinFormsApp1;
 using Xunit;
+using static SAD.Tests.Entorno;
 using static SAD.Tests.Programa;
 
 namespace SAD.Tests
@@ -14,24 +14,14 @@ namespace SAD.Tests
     /// <summary>Jobs 4-10 and 14 from the menu, checked in the API, Telegram and the grid; amounts are random.</summary>
     public class MenuTests
     {
-        private static readonly HttpClient http = new HttpClient { BaseAddress = new Uri(Entorno.ApiBaseUrl) };
         private static readonly IOptions<ApiSettings> api = Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl });
-        private static readonly depositoRepositorio depositos = new(http, api);
-        private static readonly trasladoRepositorio traslados = new(http, api);
-        private static readonly recepcionRepositorio recepciones = new(http, api);
-        private static readonly pagoRepositorio pagos = new(http, api);
+        private static readonly depositoRepositorio depositos = new(Api, api);
+        private static readonly trasladoRepositorio traslados = new(Api, api);
+        private static readonly recepcionRepositorio recepciones = new(Api, api);
+        private static readonly pagoRepositorio pagos = new(Api, api);
         private static readonly Random azar = new Random();
         private static int Monto() => azar.Next(10000, 99999);
 
-        private static T Hasta<T>(Func<T> f) where T : class
-        {
-            for (var fin = DateTime.Now.AddSeconds(20); DateTime.Now < fin; Thread.Sleep(200))
-                if (f() is T r) return r;
-            throw new TimeoutException("No se cumplió la espera");
-        }
-
-        private static string Mensaje(string parte) => Hasta(() =>
-            JsonSerializer.Deserialize<List<string>>(http.GetStringAsync("telegram/mensajes").Result).LastOrDefault(m => m.Contains(parte)));
         private static string Texto(Form f, string campo) => Campo<Control>(f, campo).Text;
         private static bool Activo(Form f, string campo) => Campo<Control>(f, campo).Enabled;
         private static void Poner(Form f, params (string campo, object texto)[] valores)
@@ -44,7 +34,6 @@ namespace SAD.Tests
             c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(i => c.GetItemText(i) == texto);
         }
         private static void Pulsar(Form f, params string[] botones) { foreach (var b in botones) Campo<Button>(f, b).PerformClick(); }
-        private static void Clic(Programa p, Form f, string boton) => p.Lanzar(() => Pulsar(f, boton));
         private static int Numero(string texto) => int.Parse(Regex.Match(texto, @"\d+\s*$").Value);
         private static string Error(Form f, string campo) => Campo<ErrorProvider>(f, "errorProvider1").GetError(Campo<Control>(f, campo));
 
@@ -61,12 +50,12 @@ namespace SAD.Tests
                 Elegir(menu, "cbboxBancos", "Banco Nacional");
                 Poner(menu, ("txtCantidadBilletesDep", 12), ("txtNumeroDep", 4455), ("txtEmisarioDep", "Luis Mora"));
             });
-            Clic(p, menu, "btnGuardarDep");
+            p.Pulsar(menu, "btnGuardarDep");
             p.Esperar(() => Error(menu, "txtMontoDep") == "El campo de Monto no puede estar vacio");
             Assert.Equal(antes, depositos.ObtenerDepositos().Result.Count);
 
             p.En(() => Poner(menu, ("txtMontoDep", monto)));
-            Clic(p, menu, "btnGuardarDep");
+            p.Pulsar(menu, "btnGuardarDep");
             var n = Numero(p.Responder());
             p.Esperar(() => Texto(menu, "txtNumeroOrdenDep") == n.ToString() && !Activo(menu, "txtMontoDep"));
             var d = Assert.Single(depositos.ObtenerDepositos().Result, x => x.numero_orden == n);
@@ -86,7 +75,7 @@ namespace SAD.Tests
                 Elegir(menu, "cbboxSucursalesRecepcion", "Sucursal Norte");
                 Poner(menu, ("txtEmisarioTraslado", "Ana Ruiz"), ("txtMontoTraslado", monto), ("txtCantidadBilletesTraslados", 7));
             });
-            Clic(p, menu, "btnGuardarTraslado");
+            p.Pulsar(menu, "btnGuardarTraslado");
             var n = Numero(p.Responder());
             p.Esperar(() => Texto(menu, "txtNumeroOrdTraslado") == n.ToString() && !Activo(menu, "txtMontoTraslado"));
             var t = traslados.ObtenerTrasladosNumeroOrden(n).Result;
@@ -104,13 +93,13 @@ namespace SAD.Tests
             void Buscar(int numero)
             {
                 p.En(() => { Pulsar(menu, "btn_recepcion"); Poner(menu, ("txtNumeroTraslado", numero)); });
-                Clic(p, menu, "btnBuscarTraslado");
+                p.Pulsar(menu, "btnBuscarTraslado");
             }
             Buscar(n);
             p.Esperar(() => Texto(menu, "txtOrigenTraslado") == "Sucursal Norte");
             Assert.Equal(new[] { monto.ToString(), "9", "Pedro", "Caja " + monto },
                 p.En(() => new[] { "txtMontoRecibido", "txtBilletesRecibidos", "txtEmisario", "txtObservacionRecepTrasla" }.Select(c => Texto(menu, c)).ToArray()));
-            Clic(p, menu, "btnGuardarRecepcion");
+            p.Pulsar(menu, "btnGuardarRecepcion");
             Assert.Contains("Recepcion registrada exitosamente", p.Responder());
             Assert.Contains("En la sucursal: Tienda Central", Mensaje($"Se recepcionó un traslado de: {monto}$"));
             var r = Assert.Single(recepciones.ObtenerRecepciones().Result, x => x.numero_traslado == n);
@@ -118,7 +107,7 @@ namespace SAD.Tests
 
             Buscar(n);
             p.Esperar(() => Texto(menu, "txtOrigenTraslado") == "Sucursal Norte");
-            Clic(p, menu, "btnGuardarRecepcion");
+            p.Pulsar(menu, "btnGuardarRecepcion");
             Assert.Contains($"Ya existe una recepción registrada para el traslado número: {n}", p.Responder());
             Assert.Single(recepciones.ObtenerRecepciones().Result, x => x.numero_traslado == n);
 
@@ -139,12 +128,12 @@ namespace SAD.Tests
                 Elegir(menu, "cbboxServicios", "Internet");
                 Poner(menu, ("txtMontoPagado", monto), ("txtVuelto", monto + 1), ("txtDocumento", documento), ("txtAcreedor", "Red Andina"));
             });
-            Clic(p, menu, "btnGuardarPago");
+            p.Pulsar(menu, "btnGuardarPago");
             p.Esperar(() => Error(menu, "txtVuelto") == "El vuelto no puede ser mayor al monto pagado");
             Assert.DoesNotContain(pagos.ObtenerPagos().Result, x => x.documento == documento);
 
             p.En(() => Poner(menu, ("txtVuelto", 15)));
-            Clic(p, menu, "btnGuardarPago");
+            p.Pulsar(menu, "btnGuardarPago");
             var n = Numero(p.Responder());
             Assert.Equal($"Se realizó un pago de:Internet en la sucursal: Tienda Central, por un monto de {monto}$", Mensaje($"monto de {monto}$"));
             p.Esperar(() => !Activo(menu, "txtMontoPagado") && !Activo(menu, "btnGuardarPago"));
@@ -159,15 +148,15 @@ namespace SAD.Tests
             using var p = new Programa();
             var menu = p.Entrar("admin", "admin123");
             p.En(() => Pulsar(menu, "btn_pago", "btnNuevoPago"));
-            Clic(p, menu, "btnImportarSalida");
+            p.Pulsar(menu, "btnImportarSalida");
             var importar = p.Formulario<SAD.frmImportarPagos>();
             p.En(() => (Campo<DateTimePicker>(importar, "dttDesde").Value, Campo<DateTimePicker>(importar, "dttHasta").Value) = (new DateTime(2026, 11, 10), new DateTime(2026, 11, 12)));
-            Clic(p, importar, "btnBuscarSalidas");
+            p.Pulsar(importar, "btnBuscarSalidas");
             var grilla = Campo<RadGridView>(importar, "grdImportarPagos");
             // Whole days: 2026-11-10 00:00 to 2026-11-12 21:30 (F-1002 to F-1005), not 2026-11-09 23:45.
             p.Esperar(() => grilla.RowCount == 4);
             p.En(() => grilla.CurrentRow = grilla.Rows.First(r => ((modeloImportarPago)r.DataBoundItem).documento == "F-1003"));
-            Clic(p, importar, "btnSeleccionarSalida");
+            p.Pulsar(importar, "btnSeleccionarSalida");
             p.Esperar(() => !importar.Visible);
             var fecha = new DateTime(2026, 11, 11, 14, 20, 0);
             p.En(() =>
@@ -178,7 +167,7 @@ namespace SAD.Tests
                 Elegir(menu, "cbboxServicios", "Alquiler");
                 Poner(menu, ("txtVuelto", 0));
             });
-            Clic(p, menu, "btnGuardarPago");
+            p.Pulsar(menu, "btnGuardarPago");
             var n = Numero(p.Responder());
             var pago = Assert.Single(pagos.ObtenerPagos().Result, x => x.numero_pago == n);
             Assert.Equal((fecha, 75.25m, "F-1003", "Servicios Tecnicos", "Mantenimiento de equipos"),
@@ -191,7 +180,7 @@ namespace SAD.Tests
             var dia = DateTime.Today.AddDays(-azar.Next(100, 9000)).AddHours(10);
             var entrante = traslados.registrar(new modeloTraslado { origen = "S02", id_sucursal = 1, monto = 200, fecha_envio = dia, fecha_registro = dia }).Result;
             recepciones.registrar(new modeloRecepcion { numero_traslado = entrante, destino = "S01", monto = 200, fecha_recepcion = dia, fecha_registro = dia }).Wait();
-            new ventasRepositorio(http, api).registrar(new modeloVentas { codigo = "S01", fecha = dia.AddHours(1), monto = 500 }).Wait();
+            new ventasRepositorio(Api, api).registrar(new modeloVentas { codigo = "S01", fecha = dia.AddHours(1), monto = 500 }).Wait();
             pagos.registrar(new modeloPago { origen = "S01", id_servicio_pagado = 1, monto_pagado = 150, vuelto = 30, fecha_pago = dia, fecha_registro = dia }).Wait();
             traslados.registrar(new modeloTraslado { origen = "S01", id_sucursal = 2, monto = 100, fecha_envio = dia, fecha_registro = dia }).Wait();
             depositos.registrar(new modeloDeposito { origen = "S01", id_banco = 1, monto = 300, fecha_envio = dia, fecha_registro = dia }).Wait();
@@ -214,7 +203,7 @@ namespace SAD.Tests
                 Assert.Equal(new[] { "700", "520", "180" }, new[] { "ColumnaIngreso", "ColumnaEgreso", "ColumnFecha" }.Select(grilla.GetSummaryText));
             });
 
-            Clic(p, menu, "btnExportarPDF");
+            p.Pulsar(menu, "btnExportarPDF");
             var vista = p.Esperar(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "VistaPreviaReporte" && f.Visible));
             p.En(() =>
             {
@@ -226,7 +215,7 @@ namespace SAD.Tests
 
             p.En(() => filtro.SelectedIndex = 0);
             p.Esperar(() => grilla.RowCount == 0 && grilla.GetSummaryText("ColumnFecha") == null);
-            Clic(p, menu, "btnExportarPDF");
+            p.Pulsar(menu, "btnExportarPDF");
             Assert.Contains("No hay registros para generar reporte", p.Responder());
         }
 
@@ -235,7 +224,7 @@ namespace SAD.Tests
         {
             using var p = new Programa();
             var menu = p.Entrar("cajero", "cajero123");
-            Clic(p, menu, "btnCerrarSesion");
+            p.Pulsar(menu, "btnCerrarSesion");
             p.Responder(DialogResult.Yes);
             var login = p.Esperar(() => Application.OpenForms.OfType<frmLogin>().LastOrDefault(f => f.Visible));
             p.En(() =>
@@ -243,7 +232,7 @@ namespace SAD.Tests
                 Assert.False(menu.Visible);
                 Poner(login, ("txtNombreUsuario", "admin"), ("txtContrasena", "admin123"));
             });
-            Clic(p, login, "btnIniciarSesion");
+            p.Pulsar(login, "btnIniciarSesion");
             var nuevo = p.Esperar(() => Application.OpenForms.OfType<frmadministracion>().LastOrDefault(f => f.Visible && f != menu));
             p.Esperar(() => Texto(nuevo, "lbl_user") == "admin" && Campo<ComboBox>(nuevo, "cbboxServicios").Items.Count > 1);
 

@@ -70,17 +70,12 @@ namespace SAD.Tests
         /// <summary>Posts a (click) action without waiting, since it may open a modal dialog.</summary>
         public void Lanzar(Action a) => marshal.BeginInvoke(a);
 
-        public T Esperar<T>(Func<T> condicion, int segundos = 20) where T : class
-        {
-            for (var fin = DateTime.Now.AddSeconds(segundos); DateTime.Now < fin; Thread.Sleep(100))
-            {
-                var r = En(condicion);
-                if (r != null) return r;
-            }
-            throw new TimeoutException("No se cumplió la espera");
-        }
+        public T Esperar<T>(Func<T> condicion) where T : class => Entorno.Hasta(() => En(condicion));
 
         public void Esperar(Func<bool> condicion) => Esperar(() => condicion() ? "" : null);
+
+        /// <summary>Clicks a form's button, posted since it may open a modal dialog.</summary>
+        public void Pulsar(object form, string boton) => Lanzar(() => Campo<Button>(form, boton).PerformClick());
 
         public TForm Formulario<TForm>() where TForm : Form =>
             (TForm)Esperar(() => Abiertos().LastOrDefault(f => f is TForm && f.Visible));
@@ -114,7 +109,7 @@ namespace SAD.Tests
                 Campo<Control>(login, "txtNombreUsuario").Text = usuario;
                 Campo<Control>(login, "txtContrasena").Text = contrasena;
             });
-            Lanzar(() => Campo<Button>(login, "btnIniciarSesion").PerformClick());
+            Pulsar(login, "btnIniciarSesion");
             var menu = Formulario<frmadministracion>();
             Esperar(() => Campo<ComboBox>(menu, "cbboxServicios").Items.Count > 1);
             return menu;

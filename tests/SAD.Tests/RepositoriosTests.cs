@@ -13,7 +13,7 @@ namespace SAD.Tests
     /// </summary>
     public class RepositoriosTests
     {
-        private static readonly HttpClient http = new HttpClient { BaseAddress = new Uri(Entorno.ApiBaseUrl) };
+        private static readonly HttpClient http = Entorno.Api;
         private static readonly IOptions<ApiSettings> api = Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl });
         private static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 8);
 

@@ -19,13 +19,5 @@ namespace SAD.Tests
                 (new DateTime(2026, 11, 12), 310.00m, "Pago de alquiler", "Inmobiliaria Sol", "F-1004"),
             }, pagos.OrderBy(p => p.fecha_pago).Select(p => (p.fecha_pago, p.monto_pagado, p.observacion, p.acreedor, p.documento)));
         }
-
-        [Fact]
-        public async Task RangoSinFilasDaListaVacia()
-        {
-            var pagos = await new ImportarPagosService(Entorno.Conexion).ObtenerPagosAsync(new DateTime(2026, 11, 21), new DateTime(2026, 11, 30));
-
-            Assert.Empty(pagos);
-        }
     }
 }

@@ -150,11 +150,12 @@ namespace SAD.Tests
             p.En(() => Pulsar(menu, "btn_pago", "btnNuevoPago"));
             p.Pulsar(menu, "btnImportarSalida");
             var importar = p.Formulario<SAD.frmImportarPagos>();
-            p.En(() => (Campo<DateTimePicker>(importar, "dttDesde").Value, Campo<DateTimePicker>(importar, "dttHasta").Value) = (new DateTime(2026, 11, 10), new DateTime(2026, 11, 12)));
+            p.En(() => (Campo<DateTimePicker>(importar, "dttDesde").Value, Campo<DateTimePicker>(importar, "dttHasta").Value) = (new DateTime(2026, 11, 11), new DateTime(2026, 11, 11)));
             p.Pulsar(importar, "btnBuscarSalidas");
             var grilla = Campo<RadGridView>(importar, "grdImportarPagos");
-            // Whole days: 2026-11-10 00:00 to 2026-11-12 21:30 (F-1002 to F-1005), not 2026-11-09 23:45.
-            p.Esperar(() => grilla.RowCount == 4);
+            p.Esperar(() => grilla.RowCount > 0);
+            // The whole of 2026-11-11, and not F-1004 at 00:00 of the next day.
+            p.En(() => Assert.Equal(new[] { "F-1003" }, grilla.Rows.Select(r => ((modeloImportarPago)r.DataBoundItem).documento)));
             p.En(() => grilla.CurrentRow = grilla.Rows.First(r => ((modeloImportarPago)r.DataBoundItem).documento == "F-1003"));
             p.Pulsar(importar, "btnSeleccionarSalida");
             p.Esperar(() => !importar.Visible);

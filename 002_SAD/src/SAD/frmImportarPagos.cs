@@ -29,8 +29,9 @@ namespace SAD
         {
             try
             {
-                // Whole days: from the start of the first day up to the last tick of the second.
-                List<modeloImportarPago> pagos = await _importarPagosServices.ObtenerPagosAsync(dttDesde.Value.Date, dttHasta.Value.Date.AddDays(1).AddTicks(-1));
+                // Whole days: from the start of the first day up to 23:59:59.997 of the second, the last
+                // instant SQL datetime holds before midnight (a later tick rounds up to the next day).
+                List<modeloImportarPago> pagos = await _importarPagosServices.ObtenerPagosAsync(dttDesde.Value.Date, dttHasta.Value.Date.AddDays(1).AddMilliseconds(-3));
                 grdImportarPagos.DataSource = pagos;
 
                 // Columns come from the data source, so the headers are set after binding.

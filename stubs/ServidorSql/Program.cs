@@ -33,8 +33,7 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
     // Result types sent with a one-byte length: TDS type and size.
     static readonly Dictionary<Type, (byte Tipo, byte Largo)> Fijos = new()
     {
-        [typeof(int)] = (0x26, 4), [typeof(long)] = (0x26, 8), [typeof(short)] = (0x26, 2), [typeof(byte)] = (0x26, 1),
-        [typeof(bool)] = (0x68, 1), [typeof(double)] = (0x6D, 8), [typeof(float)] = (0x6D, 4), [typeof(DateTime)] = (0x6F, 8),
+        [typeof(DateTime)] = (0x6F, 8),
     };
     readonly NetworkStream red = cliente.GetStream();
     NpgsqlConnection? pg;
@@ -160,20 +159,14 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
         byte t = l.U8();
         switch (t)
         {
-            case 0x26 or 0x68 or 0x6D or 0x6F: // INTN, BITN, FLTN, DATETIMN
+            case 0x6F: // DATETIMN
             {
                 l.U8();
                 int n = l.U8();
                 if (n == 0) return DBNull.Value;
                 var b = l.Bytes(n);
-                return t switch
-                {
-                    0x26 => n switch { 1 => b[0], 2 => BitConverter.ToInt16(b), 4 => BitConverter.ToInt32(b), _ => BitConverter.ToInt64(b) },
-                    0x68 => b[0] != 0,
-                    0x6D => n == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b),
-                    _ => n == 4 ? Base.AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2))
-                                : Base.AddDays(BitConverter.ToInt32(b)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) / 0.3) * TimeSpan.TicksPerMillisecond),
-                };
+                return n == 4 ? Base.AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2))
+                              : Base.AddDays(BitConverter.ToInt32(b)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) / 0.3) * TimeSpan.TicksPerMillisecond);
             }
             case 0x6A or 0x6C: // DECIMALN, NUMERICN
             {
@@ -186,13 +179,13 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
                 l.Bytes(n - 1).CopyTo(m, 0);
                 return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), negativo, escala);
             }
-            case 0xE7 or 0xEF or 0xA7 or 0xAF or 0xA5 or 0xAD: // NVARCHAR, NCHAR, VARCHAR, CHAR, VARBINARY, BINARY
+            case 0xE7 or 0xEF: // NVARCHAR, NCHAR
             {
                 int max = l.U16();
-                if (t is not (0xA5 or 0xAD)) l.Bytes(5); // collation
+                l.Bytes(5); // collation
                 var b = max == 0xFFFF ? l.Plp() : l.U16() is var n && n == 0xFFFF ? null : l.Bytes(n);
                 if (b == null) return DBNull.Value;
-                return t is 0xE7 or 0xEF ? Encoding.Unicode.GetString(b) : t is 0xA7 or 0xAF ? Encoding.Latin1.GetString(b) : b;
+                return Encoding.Unicode.GetString(b);
             }
             default: throw new NotSupportedException($"Tipo de parámetro TDS 0x{t:X2} no soportado");
         }
@@ -306,13 +299,6 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
                 if (tics >= 300 * 86400) { dias++; tics = 0; }
                 r.Write(dias); r.Write(tics);
                 break;
-            case int x: r.Write(x); break;
-            case long x: r.Write(x); break;
-            case short x: r.Write(x); break;
-            case byte x: r.Write(x); break;
-            case bool x: r.Write(x); break;
-            case double x: r.Write(x); break;
-            case float x: r.Write(x); break;
         }
     }
 

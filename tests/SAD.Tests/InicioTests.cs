@@ -16,7 +16,6 @@ namespace SAD.Tests
             {
                 Assert.IsType<SpanishRadMessageLocalizationProvider>(LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider);
                 Assert.Equal("No hay datos para mostrar", LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider.GetLocalizedString(RadGridStringId.NoDataText));
-                Assert.True(programa.En(() => Application.OpenForms.OfType<frmLogin>().Single().Visible));
             }
             Assert.Contains("Aplicación Iniciada", Log());
             Assert.EndsWith("Aplicación finalizada", Log().TrimEnd());

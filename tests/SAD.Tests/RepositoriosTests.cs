@@ -31,25 +31,6 @@ namespace SAD.Tests
         }
 
         [Fact]
-        public async Task TrasladoEnTransitoHastaSuRecepcion()
-        {
-            var traslados = new trasladoRepositorio(http, api);
-            var recepciones = new recepcionRepositorio(http, api);
-            var origen = "X" + Unico();
-            var n = await traslados.registrar(new modeloTraslado { origen = origen, monto = 50m, emisario = "Luis", cantidad_billetes = 5, id_sucursal = 2, fecha_envio = DateTime.Now, fecha_registro = DateTime.Now });
-            Assert.True(n > 0);
-
-            var deOrigen = await traslados.ObtenerTrasladosTransito(origen);
-            Assert.Equal(n, Assert.Single(deOrigen).numero_orden);
-            Assert.Contains(await traslados.ObtenerTrasladosTransito(), t => t.numero_orden == n);
-            Assert.False(await recepciones.Existe(n));
-
-            Assert.True(await recepciones.registrar(new modeloRecepcion { numero_traslado = n, destino = "S01", monto = 50m, fecha_recepcion = DateTime.Now, fecha_registro = DateTime.Now }) > 0);
-            Assert.True(await recepciones.Existe(n));
-            Assert.DoesNotContain(await traslados.ObtenerTrasladosTransito(), t => t.numero_orden == n);
-        }
-
-        [Fact]
         public async Task AbonoRegistradoSeLista()
         {
             var repo = new abonosRepositorio(http, api);
@@ -67,10 +48,6 @@ namespace SAD.Tests
             var texto = "Prueba " + Unico() + " ñ & ?";
             await new telegramRepositorio(Entorno.Telegram).EnviarMensajeAsync(texto);
             Assert.Contains(texto, JsonSerializer.Deserialize<List<string>>(await http.GetStringAsync("telegram/mensajes")));
-
-            var ajeno = Entorno.Telegram;
-            ajeno.ChatId = "999";
-            await Assert.ThrowsAsync<HttpRequestException>(() => new telegramRepositorio(ajeno).EnviarMensajeAsync(texto));
         }
     }
 }

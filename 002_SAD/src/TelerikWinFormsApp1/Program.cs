@@ -147,8 +147,6 @@ namespace TelerikWinFormsApp1
             {
                 client.BaseAddress = new Uri(apiSettings.BaseUrl);
             });
-            // frmLogin recibe un HttpClient simple, que AddHttpClient<> no registra.
-            servicios.AddTransient(sp => sp.GetRequiredService<IHttpClientFactory>().CreateClient());
 
 
 

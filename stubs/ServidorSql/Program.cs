@@ -30,11 +30,6 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
 {
     static readonly byte[] Intercalacion = [0x09, 0x04, 0xD0, 0x00, 0x34]; // SQL_Latin1_General_CP1_CI_AS
     static readonly DateTime Base = new(1900, 1, 1);
-    // Result types sent with a one-byte length: TDS type and size.
-    static readonly Dictionary<Type, (byte Tipo, byte Largo)> Fijos = new()
-    {
-        [typeof(DateTime)] = (0x6F, 8),
-    };
     readonly NetworkStream red = cliente.GetStream();
     NpgsqlConnection? pg;
     int tamPaquete = 4096;
@@ -248,7 +243,7 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
             r.Write(0u); // user type
             r.Write((ushort)0x0001); // nullable
             byte prec = 0, escala = 0;
-            if (Fijos.TryGetValue(t, out var f)) { r.Write(f.Tipo); r.Write(f.Largo); }
+            if (t == typeof(DateTime)) { r.Write((byte)0x6F); r.Write((byte)8); } // DATETIMN, 8 bytes
             else if (t == typeof(decimal))
             {
                 // A numeric without declared scale takes the largest scale among its values.
@@ -290,16 +285,11 @@ sealed class Sesion(TcpClient cliente, NpgsqlDataSource fuente)
             r.Write((byte)largo); r.Write((byte)(m < 0 ? 0 : 1)); r.Write(bytes, 0, largo - 1);
             return;
         }
-        r.Write(Fijos[t].Largo);
-        switch (v)
-        {
-            case DateTime d:
-                int dias = (d.Date - Base).Days;
-                uint tics = (uint)Math.Round(d.TimeOfDay.Ticks / (double)TimeSpan.TicksPerMillisecond * 0.3);
-                if (tics >= 300 * 86400) { dias++; tics = 0; }
-                r.Write(dias); r.Write(tics);
-                break;
-        }
+        var d = (DateTime)v;
+        int dias = (d.Date - Base).Days;
+        uint tics = (uint)Math.Round(d.TimeOfDay.Ticks / (double)TimeSpan.TicksPerMillisecond * 0.3);
+        if (tics >= 300 * 86400) { dias++; tics = 0; }
+        r.Write((byte)8); r.Write(dias); r.Write(tics);
     }
 
     static void Token(BinaryWriter r, byte tipo, Action<BinaryWriter> cuerpo)

@@ -12,7 +12,7 @@ namespace SAD.Tests
         [Fact]
         public void ArrancaEnEspanolConLogYMuestraElLogin()
         {
-            using (var programa = new Programa())
+            using (new Programa())
             {
                 Assert.IsType<SpanishRadMessageLocalizationProvider>(LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider);
                 Assert.Equal("No hay datos para mostrar", LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider.GetLocalizedString(RadGridStringId.NoDataText));

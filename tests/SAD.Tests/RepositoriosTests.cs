@@ -1,5 +1,4 @@
 using System.Net.Http;
-using System.Text.Json;
 using LibreriaPersistencia.Configuraciones;
 using LibreriaPersistencia.Modelos;
 using LibreriaPersistencia.Repositorios;
@@ -47,7 +46,7 @@ namespace SAD.Tests
         {
             var texto = "Prueba " + Unico() + " ñ & ?";
             await new telegramRepositorio(Entorno.Telegram).EnviarMensajeAsync(texto);
-            Assert.Contains(texto, JsonSerializer.Deserialize<List<string>>(await http.GetStringAsync("telegram/mensajes")));
+            Assert.Contains(texto, Entorno.Listar<string>("telegram/mensajes"));
         }
     }
 }

@@ -5,7 +5,7 @@ using Telerik.WinControls.UI.Localization;
 
 namespace Telerik.WinControls
 {
-    public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
+    public enum RadMessageIcon { Info, Exclamation, Error }
 }
 
 namespace Telerik.WinControls.UI
@@ -20,7 +20,7 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>
-    /// The message window, named "RadMessageBoxForm"; its text is in MessageText (label "lblMessage")
+    /// The message window, named "RadMessageBoxForm"; its text is in the label "lblMessage"
     /// and each button, named "btn" + its DialogResult (btnOK, btnYes...), closes it with that result.
     /// </summary>
     public class RadMessageBoxForm : RadForm
@@ -29,36 +29,23 @@ namespace Telerik.WinControls.UI
         {
             Name = "RadMessageBoxForm";
             Text = caption;
-            MessageText = text;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
 
             Icon sistema = icon == RadMessageIcon.Info ? SystemIcons.Information
-                : icon == RadMessageIcon.Question ? SystemIcons.Question
-                : icon == RadMessageIcon.Exclamation ? SystemIcons.Warning
-                : icon == RadMessageIcon.Error ? SystemIcons.Error : null;
-            int x = 16;
-            if (sistema != null)
-            {
-                Controls.Add(new PictureBox { Image = sistema.ToBitmap(), Location = new Point(16, 16), Size = new Size(32, 32) });
-                x = 60;
-            }
+                : icon == RadMessageIcon.Exclamation ? SystemIcons.Warning : SystemIcons.Error;
+            Controls.Add(new PictureBox { Image = sistema.ToBitmap(), Location = new Point(16, 16), Size = new Size(32, 32) });
             Size medida = TextRenderer.MeasureText(text ?? "", Font, new Size(520, 0), TextFormatFlags.WordBreak);
             var etiqueta = new Label
             {
-                Name = "lblMessage", Text = text, Location = new Point(x, 20),
+                Name = "lblMessage", Text = text, Location = new Point(60, 20),
                 Size = new Size(medida.Width + 8, Math.Min(medida.Height + 4, 480))
             };
             Controls.Add(etiqueta);
 
-            DialogResult[] resultados =
-                buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel }
-                : buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
-                : buttons == MessageBoxButtons.YesNoCancel ? new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }
-                : buttons == MessageBoxButtons.RetryCancel ? new[] { DialogResult.Retry, DialogResult.Cancel }
-                : buttons == MessageBoxButtons.AbortRetryIgnore ? new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }
-                : new[] { DialogResult.OK };
+            DialogResult[] resultados = buttons == MessageBoxButtons.YesNo
+                ? new[] { DialogResult.Yes, DialogResult.No } : new[] { DialogResult.OK };
             int alto = Math.Max(etiqueta.Bottom, 48) + 16, ancho = resultados.Length * 96 + 24;
             ClientSize = new Size(Math.Max(Math.Max(etiqueta.Right + 16, ancho), 260), alto + 44);
             for (int i = 0; i < resultados.Length; i++)
@@ -70,21 +57,14 @@ namespace Telerik.WinControls.UI
                 };
                 Controls.Add(boton);
                 if (i == 0) AcceptButton = boton;
-                if (resultados[i] == DialogResult.Cancel || resultados.Length == 1) CancelButton = boton;
+                if (resultados.Length == 1) CancelButton = boton;
             }
         }
-
-        public string MessageText { get; }
 
         static string Titulo(DialogResult resultado)
         {
             string id = resultado == DialogResult.OK ? RadMessageStringID.OKButton
-                : resultado == DialogResult.Cancel ? RadMessageStringID.CancelButton
-                : resultado == DialogResult.Yes ? RadMessageStringID.YesButton
-                : resultado == DialogResult.No ? RadMessageStringID.NoButton
-                : resultado == DialogResult.Abort ? RadMessageStringID.AbortButton
-                : resultado == DialogResult.Retry ? RadMessageStringID.RetryButton
-                : RadMessageStringID.IgnoreButton;
+                : resultado == DialogResult.Yes ? RadMessageStringID.YesButton : RadMessageStringID.NoButton;
             return LocalizationProvider<RadMessageLocalizationProvider>.CurrentProvider.GetLocalizedString(id);
         }
     }

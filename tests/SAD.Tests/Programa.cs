@@ -111,7 +111,8 @@ namespace SAD.Tests
             });
             Pulsar(login, "btnIniciarSesion");
             var menu = Formulario<frmadministracion>();
-            Esperar(() => Campo<ComboBox>(menu, "cbboxServicios").Items.Count > 1);
+            // The report's branch filter is the last that Load fills.
+            Esperar(() => Campo<ComboBox>(menu, "cbboxServicios").Items.Count > 1 && Campo<Telerik.WinControls.UI.RadMultiColumnComboBox>(menu, "cbboxFiltroSucursal").DataSource != null);
             return menu;
         }
 

@@ -26,7 +26,8 @@ namespace SAD.Tests
         public void VentasDelDiaSeGuardanUnaVezYSalenEnElRegistro()
         {
             var usados = Listar<modeloVentas>("ventas/listar").Where(v => v.codigo == "S01").Select(v => v.fecha.Date).ToList();
-            var dia = Enumerable.Range(0, 1000).Select(_ => new DateTime(2025, 1, 1).AddDays(azar.Next(365))).First(d => !usados.Contains(d));
+            var libres = Enumerable.Range(0, 1000).Select(_ => new DateTime(2025, 1, 1).AddDays(azar.Next(365))).Where(d => !usados.Contains(d)).Distinct().Take(2).ToArray();
+            var dia = libres[0];
             var monto = azar.Next(1000, 99999);
             using var programa = new Programa();
             var menu = programa.Entrar("admin", "admin123");
@@ -57,6 +58,15 @@ namespace SAD.Tests
             });
             programa.Esperar(() => grid.Rows.Any(r => r.Cells[0].Value as string == venta.id.ToString()
                 && r.Cells[1].Value as string == "Venta" && Equals(r.Cells[4].Value, venta.monto)));
+
+            // Stored while Telegram refuses: the save is not reported as failed.
+            var otra = Abrir<frmVentas>(programa, menu, Keys.F1);
+            programa.En(() =>
+            {
+                Campo<DateTimePicker>(otra, "dttFechaVentas").Value = libres[1];
+                Campo<Control>(otra, "txtMontoVentas").Text = monto.ToString();
+            });
+            Assert.Contains("Las ventas se registraron, pero no se pudo enviar la notificación", programa.GuardarSinTelegram(otra, "btnGuardarVentas")[1]);
         }
 
         [Fact]
@@ -134,6 +144,18 @@ namespace SAD.Tests
             Assert.Equal((2, (decimal)monto, fecha), (abono.id_cuenta, abono.monto, abono.fecha_abono.Date));
             var aviso = $"Se realizó un abono de:{monto} en la sucursal: Tienda Central, de origen: Cuenta de ahorros. Entregado por el emisario: {emisario}$";
             Assert.Equal(aviso, Mensaje(aviso));
+
+            // The next abono needs its own account, and one stored while Telegram refuses is not reported as failed.
+            programa.En(() =>
+            {
+                Campo<Control>(abonos, "txtMontoAbono").Text = Campo<Control>(abonos, "txtConfirmarMonto").Text = monto.ToString();
+                Campo<Control>(abonos, "txtEmisarioAbono").Text = emisario;
+            });
+            programa.Pulsar(abonos, "btnGuardarAbono");
+            Assert.Contains("Por favor, seleccione un Origen válido.", programa.Responder());
+            programa.En(() => cuentas.SelectedIndex = 0);
+            Assert.Contains("El abono se registró, pero no se pudo enviar la notificación", programa.GuardarSinTelegram(abonos, "btnGuardarAbono")[1]);
+            Assert.Equal(new[] { 2, 1 }, Listar<modeloAbonos>("abonos/listar").Where(a => a.emisario == emisario).Select(a => a.id_cuenta));
         }
 
         [Fact]

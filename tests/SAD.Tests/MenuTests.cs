@@ -61,6 +61,17 @@ namespace SAD.Tests
             var d = Assert.Single(depositos.ObtenerDepositos().Result, x => x.numero_orden == n);
             Assert.Equal(("S01", "admin", (decimal)monto, 1, 4455), (d.origen, d.registro_usuario, d.monto, d.id_banco, d.numero_deposito));
             Assert.Contains("Desde la sucursal: Tienda Central en el banco:Banco Nacional", Mensaje($"deposito de: {monto}$"));
+
+            // Stored while Telegram refuses: the save is not reported as failed.
+            p.En(() =>
+            {
+                Pulsar(menu, "btnNuevoDeposito");
+                Elegir(menu, "cbboxBancos", "Banco Nacional");
+                Poner(menu, ("txtMontoDep", monto), ("txtCantidadBilletesDep", 3), ("txtNumeroDep", 4456), ("txtEmisarioDep", "Luis Mora"));
+            });
+            var avisos = p.GuardarSinTelegram(menu, "btnGuardarDep");
+            Assert.Contains("Deposito resgistrado exitosamente", avisos[0]);
+            Assert.Contains("El deposito se registró, pero no se pudo enviar la notificación", avisos[1]);
         }
 
         [Fact]
@@ -81,6 +92,15 @@ namespace SAD.Tests
             var t = traslados.ObtenerTrasladosNumeroOrden(n).Result;
             Assert.Equal(("S01", "admin", 2, (decimal)monto), (t.origen, t.registro_usuario, t.id_sucursal, t.monto));
             Assert.Contains("Tienda Central, hacia: Sucursal Norte. La persona encargada de la entrega es Ana Ruiz", Mensaje($"traslado de: {monto}$"));
+
+            // Stored while Telegram refuses: the save is not reported as failed.
+            p.En(() =>
+            {
+                Pulsar(menu, "btnNuevoTraslado");
+                Elegir(menu, "cbboxSucursalesRecepcion", "Sucursal Norte");
+                Poner(menu, ("txtEmisarioTraslado", "Ana Ruiz"), ("txtMontoTraslado", monto), ("txtCantidadBilletesTraslados", 2));
+            });
+            Assert.Contains("El traslado se registró, pero no se pudo enviar la notificación", p.GuardarSinTelegram(menu, "btnGuardarTraslado")[1]);
         }
 
         [Fact]
@@ -113,6 +133,11 @@ namespace SAD.Tests
 
             Buscar(999999);
             Assert.Contains("Traslado no encontrado.", p.Responder());
+
+            // Stored while Telegram refuses: the save is not reported as failed.
+            Buscar(traslados.registrar(new modeloTraslado { origen = "S02", id_sucursal = 1, monto = monto, emisario = "Pedro", cantidad_billetes = 9, fecha_envio = DateTime.Now, fecha_registro = DateTime.Now }).Result);
+            p.Esperar(() => Texto(menu, "txtOrigenTraslado") == "Sucursal Norte");
+            Assert.Contains("La recepcion se registró, pero no se pudo enviar la notificación", p.GuardarSinTelegram(menu, "btnGuardarRecepcion")[1]);
         }
 
         [Fact]
@@ -140,6 +165,16 @@ namespace SAD.Tests
             var pago = Assert.Single(pagos.ObtenerPagos().Result, x => x.numero_pago == n);
             Assert.Equal(("S01", "admin", 3, (decimal)monto, 15m, documento, "Red Andina"),
                 (pago.origen, pago.registro_usuario, pago.id_servicio_pagado, pago.monto_pagado, pago.vuelto, pago.documento, pago.acreedor));
+
+            // Stored while Telegram refuses: reported as stored, and the inputs lock so it is not saved twice.
+            p.En(() =>
+            {
+                Pulsar(menu, "btnNuevoPago");
+                Elegir(menu, "cbboxServicios", "Internet");
+                Poner(menu, ("txtMontoPagado", monto), ("txtVuelto", 0), ("txtDocumento", documento + "-2"), ("txtAcreedor", "Red Andina"));
+            });
+            Assert.Contains("El pago se registró, pero no se pudo enviar la notificación", p.GuardarSinTelegram(menu, "btnGuardarPago")[1]);
+            p.Esperar(() => !Activo(menu, "txtMontoPagado") && !Activo(menu, "btnGuardarPago"));
         }
 
         [Fact]

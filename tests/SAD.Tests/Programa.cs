@@ -120,6 +120,21 @@ namespace SAD.Tests
         public static void Tecla(Form form, Keys tecla) =>
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(tecla) });
 
+        /// <summary>
+        /// Presses a save button while the Telegram stand-in refuses the program's messages (its token
+        /// no longer matches) and returns the texts of the two message boxes that follow.
+        /// </summary>
+        public string[] GuardarSinTelegram(Form form, string boton)
+        {
+            En(() =>
+            {
+                var notificador = Campo<object>(form, "_telegramNotifier");
+                notificador.GetType().GetField("_botToken", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(notificador, "rechazado");
+            });
+            Pulsar(form, boton);
+            return new[] { Responder(), Responder() };
+        }
+
         public static string Log() =>
             File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SAD.log"));
 

@@ -438,23 +438,31 @@ namespace TelerikWinFormsApp1
 
                     btnGuardarTraslado.Enabled = false;
 
-                    var montoTelegram = txtMontoTraslado.Text;
-                    var tiendaNombre = await ObtenerNombreTienda();
-                    var nombre = sucursalSeleccionada.nombre;
-                    var emisarioTelegram = txtEmisarioTraslado.Text;
-                    var cantidadBilletesTelegram = txtCantidadBilletesTraslados.Text;
+                    // The message is sent only after a successful save. A failure while sending
+                    // is reported as such, since the row is already stored.
+                    try
+                    {
+                        var montoTelegram = txtMontoTraslado.Text;
+                        var tiendaNombre = await ObtenerNombreTienda();
+                        var nombre = sucursalSeleccionada.nombre;
+                        var emisarioTelegram = txtEmisarioTraslado.Text;
+                        var cantidadBilletesTelegram = txtCantidadBilletesTraslados.Text;
 
-                    string mensajeTraslado = $"Se realizó un traslado de: " +
-                        $"{montoTelegram}$. Desde la sucursal: " +
-                        $"{tiendaNombre}, " +
-                        $"hacia: {nombre}." +
-                        $" La persona encargada de la entrega es " +
-                        $"{emisarioTelegram}, y debe entregar un total de " +
-                        $"{cantidadBilletesTelegram} billetes";
+                        string mensajeTraslado = $"Se realizó un traslado de: " +
+                            $"{montoTelegram}$. Desde la sucursal: " +
+                            $"{tiendaNombre}, " +
+                            $"hacia: {nombre}." +
+                            $" La persona encargada de la entrega es " +
+                            $"{emisarioTelegram}, y debe entregar un total de " +
+                            $"{cantidadBilletesTelegram} billetes";
 
-                    // The message is sent only after a successful save. An exception while sending
-                    // still goes to the catch below, even though the row is already stored.
-                    await _telegramNotifier.EnviarMensajeAsync(mensajeTraslado);
+                        await _telegramNotifier.EnviarMensajeAsync(mensajeTraslado);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"El traslado se registró, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación del traslado numero:{numeroOrden}. Error:{ex}");
+                    }
 
                     log.Info($"Se ha registrado un nuevo traslado. Numero:{numeroOrden}");
                     return;
@@ -618,18 +626,26 @@ namespace TelerikWinFormsApp1
                     btnGuardarDep.Enabled = false;
 
 
-                    var montoTelegram = txtMontoDep.Text;
-                    var tiendaNombre = await ObtenerNombreTienda();
-                    var nombre = bancoSeleccionado.nombre;
-                    var numeroTelegram = txtNumeroDep.Text;
-                    string mensajeDeposito = $"Se realizó un deposito de: " +
-                        $"{montoTelegram}$. Desde la sucursal: " +
-                        $"{tiendaNombre} " +
-                        $"en el banco:{nombre}, numero de deposito:{numeroTelegram}";
+                    // The deposito is already stored: a notification that fails is reported as
+                    // such, not as a failed save.
+                    try
+                    {
+                        var montoTelegram = txtMontoDep.Text;
+                        var tiendaNombre = await ObtenerNombreTienda();
+                        var nombre = bancoSeleccionado.nombre;
+                        var numeroTelegram = txtNumeroDep.Text;
+                        string mensajeDeposito = $"Se realizó un deposito de: " +
+                            $"{montoTelegram}$. Desde la sucursal: " +
+                            $"{tiendaNombre} " +
+                            $"en el banco:{nombre}, numero de deposito:{numeroTelegram}";
 
-
-
-                    await _telegramNotifier.EnviarMensajeAsync(mensajeDeposito);
+                        await _telegramNotifier.EnviarMensajeAsync(mensajeDeposito);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"El deposito se registró, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación del deposito numero:{numeroOrden}. Error:{ex}");
+                    }
 
                     log.Info($"Se ha registrado un deposito, numero:{numeroOrden}");
                     return;
@@ -735,17 +751,26 @@ namespace TelerikWinFormsApp1
                 {
                     RadMessageBox.Show($"Pago registrado exitosamente.  Numero de Pago: {numeroOrden}", "Registro", MessageBoxButtons.OK, RadMessageIcon.Info);
 
+                    // The pago is already stored: a notification that fails is reported as such,
+                    // and the inputs below are locked all the same, so it is not saved twice.
+                    try
+                    {
+                        var nombre = servicioSeleccionado.nombre;
+                        var tiendaNomre = await ObtenerNombreTienda();
+                        var monto = txtMontoPagado.Text;
+                        string mensajePago = $"Se realizó un pago de:" + nombre
+                        + " en la sucursal: "
+                        + tiendaNomre + ","
+                            +" por un monto de "
+                            + monto + "$";
 
-                    var nombre = servicioSeleccionado.nombre;
-                    var tiendaNomre = await ObtenerNombreTienda();
-                    var monto = txtMontoPagado.Text;
-                    string mensajePago = $"Se realizó un pago de:" + nombre
-                    + " en la sucursal: "
-                    + tiendaNomre + ","
-                        +" por un monto de "
-                        + monto + "$";
-
-                    await _telegramNotifier.EnviarMensajeAsync(mensajePago);
+                        await _telegramNotifier.EnviarMensajeAsync(mensajePago);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"El pago se registró, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación del pago numero:{numeroOrden}. Error:{ex}");
+                    }
 
                     log.Info($"Se ha registrado un nuevo pago, numero:{numeroOrden}");
 
@@ -759,10 +784,12 @@ namespace TelerikWinFormsApp1
                     txtAcreedor.Enabled = false;
                     btnImportarSalida.Enabled = false;
                     btnGuardarPago.Enabled = false;
+                    return;
 
                 }
 
-               
+                RadMessageBox.Show("Hubo un error al registrar el pago", "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+                log.Info($"Error al registrar el pago");
 
             }
             catch (Exception ex)
@@ -1359,15 +1386,23 @@ namespace TelerikWinFormsApp1
 
                     // The amount comes from the saved model because the text boxes were already
                     // cleared above. Reading txtMontoRecibido here would give an empty string.
-                    var montoTelegram = recepcion.monto.ToString();
-                    var tiendaNombre = await ObtenerNombreTienda();
-                    string mensajeTraslado = $"Se recepcionó un traslado de: " +
-                       $"{montoTelegram}$. En la sucursal: " +
-                       $"{tiendaNombre}";
+                    // The recepción is already stored: a notification that fails is reported as
+                    // such, not as a failed save.
+                    try
+                    {
+                        var montoTelegram = recepcion.monto.ToString();
+                        var tiendaNombre = await ObtenerNombreTienda();
+                        string mensajeTraslado = $"Se recepcionó un traslado de: " +
+                           $"{montoTelegram}$. En la sucursal: " +
+                           $"{tiendaNombre}";
 
-
-
-                    await _telegramNotifier.EnviarMensajeAsync(mensajeTraslado);
+                        await _telegramNotifier.EnviarMensajeAsync(mensajeTraslado);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"La recepcion se registró, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación de la recepcion del traslado numero:{numeroTraslado}. Error:{ex}");
+                    }
 
 
 

@@ -143,8 +143,8 @@ namespace SAD.Forms
                 };
 
                 var numeroOrden = await _abonosRepositorio.registrar(abonos);
-                // A zero order number means nothing was saved, so the form keeps its values and no
-                // notification goes out.
+                // A zero order number means nothing was saved, so the form keeps its values, no
+                // notification goes out and the error is shown.
                 if (numeroOrden != 0)
                 {
                     // Amount and sender are copied before the fields are cleared below, because
@@ -155,7 +155,8 @@ namespace SAD.Forms
                     dttFechaAbono.Value = DateTime.Now;
                     txtMontoAbono.Text = "";
                     txtConfirmarMonto.Text = "";
-                    this.cbbCuentasAbonos.SelectedIndex = 0;
+                    // No account stays chosen, so the next abono needs its own choice.
+                    this.cbbCuentasAbonos.SelectedIndex = -1;
                     this.cbbCuentasAbonos.Text = "Seleccione Origen";
                     txtEmisarioAbono.Text = "";
                     txtObservacionAbono.Text = "";
@@ -164,14 +165,25 @@ namespace SAD.Forms
 
                     string mensaje;
                     // The notification is sent only after the record was saved and the form reset.
-                    // An exception here lands in the catch below, which then shows an error for an
-                    // entry that was already saved.
-                    var nombreTienda = await _administracion.ObtenerNombreTienda();
-                    mensaje = "Se realizó un abono de:" + montoAbono + " en la sucursal: " + nombreTienda +  ", de origen: " + cuentaSeleccionada.nombre + ". Entregado por el emisario: "+  emisario + "$";
-                    await _telegramNotifier.EnviarMensajeAsync(mensaje);
+                    // A failure here is reported as such, not as a failed save.
+                    try
+                    {
+                        var nombreTienda = await _administracion.ObtenerNombreTienda();
+                        mensaje = "Se realizó un abono de:" + montoAbono + " en la sucursal: " + nombreTienda +  ", de origen: " + cuentaSeleccionada.nombre + ". Entregado por el emisario: "+  emisario + "$";
+                        await _telegramNotifier.EnviarMensajeAsync(mensaje);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"El abono se registró, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación del abono numero:{numeroOrden}. Error:{ex}");
+                    }
 
                     log.Info($"Se ha registrado un nuevo abono, numero:{numeroOrden}");
+                    return;
                 }
+
+                RadMessageBox.Show("Hubo un error al registrar el abono", "Error", MessageBoxButtons.OK, RadMessageIcon.Error);
+                log.Info("Error al registrar el abono");
 
             }
             catch (Exception ex)

@@ -79,9 +79,19 @@ namespace SAD.Forms
                     btnGuardarVentas.Enabled = false;
 
                     //Envio de notificacion Telegram
-                    var nombreTienda = await _administracion.ObtenerNombreTienda();
-                    string mensaje = "Se registraron ventas por: " + txtMontoVentas.Text + "$ en la sucursal: " + nombreTienda + ", del día: " + fecha.ToString("dd/MM/yyyy");
-                    await _telegramNotifier.EnviarMensajeAsync(mensaje);
+                    // The ventas are already stored: a failure here is reported as such, not as a
+                    // failed save.
+                    try
+                    {
+                        var nombreTienda = await _administracion.ObtenerNombreTienda();
+                        string mensaje = "Se registraron ventas por: " + txtMontoVentas.Text + "$ en la sucursal: " + nombreTienda + ", del día: " + fecha.ToString("dd/MM/yyyy");
+                        await _telegramNotifier.EnviarMensajeAsync(mensaje);
+                    }
+                    catch (Exception ex)
+                    {
+                        RadMessageBox.Show($"Las ventas se registraron, pero no se pudo enviar la notificación. Error: {ex.Message}", "Atención", MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        log.Info($"No se pudo enviar la notificación de las ventas del día {fecha:dd/MM/yyyy}. Error:{ex}");
+                    }
 
                     log.Info($"Se han registrado las ventas del día {fecha:dd/MM/yyyy}");
                     return;

@@ -106,6 +106,8 @@ namespace TelerikWinFormsApp1
                     // response.
                     frmadministracion usuariosMenu = new frmadministracion(_recepcionRepositorio, _pagoRepositorio, _serviciosRepositorio, _bancosRepositorio, _depositoRepositorio, _trasladoRepositorio, _sucursalesRepositorio, _httpClient, usuario, rol, _serviceProvider, _importarPagosServices, _telegramNotifier, _configuration, _ventasRepositorio, _abonosRepositorio, _cuentasRepositorio); ;
                     usuariosMenu.ShowDialog();
+                    // A dialog is not disposed when it closes, so the menu is released here.
+                    usuariosMenu.Dispose();
                 }
                 else
                 {

@@ -383,7 +383,7 @@ namespace TelerikWinFormsApp1
                     return;
                 }
 
-                if (txtCantidadBilletesTraslados.Text == "0")
+                if (int.Parse(txtCantidadBilletesTraslados.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtCantidadBilletesTraslados, "El campo Cantidad de Billetes en Traslado no puede ser 0");
                     return;
@@ -550,7 +550,7 @@ namespace TelerikWinFormsApp1
                     return;
                 }
 
-                if (txtMontoDep.Text == "0")
+                if (decimal.Parse(txtMontoDep.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtMontoDep, "El campo de Monto no puede ser 0");
                     return;
@@ -562,7 +562,7 @@ namespace TelerikWinFormsApp1
                     return;
                 }
 
-                if (txtCantidadBilletesDep.Text == "0")
+                if (int.Parse(txtCantidadBilletesDep.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtCantidadBilletesDep, "El campo de Cantidad de Billetes Depostiados no ser 0");
                     return;
@@ -687,7 +687,7 @@ namespace TelerikWinFormsApp1
                     return;
                 }
 
-                if (txtMontoPagado.Text == "0")
+                if (decimal.Parse(txtMontoPagado.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtMontoPagado, "El campo monto no puede ser 0");
                     return;
@@ -1019,9 +1019,9 @@ namespace TelerikWinFormsApp1
 
 
 
-                // Footer and rows are cleared before each reload. A summary row is added on every
-                // run that has results, so without this clearing repeated filter changes would
-                // stack footers.
+                // Footer and rows are cleared before each reload, and again right before the rows
+                // are filled, with no await in between. A summary row is added on every run that
+                // has results, so runs that overlap while awaiting data leave a single footer.
                 gridReporteSucursales.MasterTemplate.SummaryRowsBottom.Clear();
                 gridReporteSucursales.Rows.Clear();
 
@@ -1152,6 +1152,7 @@ namespace TelerikWinFormsApp1
 
 
                 // Mostrar los resultados en el gridview
+                gridReporteSucursales.MasterTemplate.SummaryRowsBottom.Clear();
                 gridReporteSucursales.Rows.Clear();
                 foreach (var d in combinados)
                 {
@@ -1288,9 +1289,9 @@ namespace TelerikWinFormsApp1
                     errorProvider1.SetError(this.txtMontoRecibido, "El campo Monto no puede estar vacio");
                     return;
                 }
-                // The zero check compares text exactly, the same way as in the other save
-                // handlers.
-                if (txtMontoRecibido.Text == "0")
+                // The zero check compares values, so "00" is refused as well, the same way as in
+                // the other save handlers.
+                if (decimal.Parse(txtMontoRecibido.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtMontoRecibido, "El campo Monto no puede ser 0");
                     return;
@@ -1300,7 +1301,7 @@ namespace TelerikWinFormsApp1
                     errorProvider1.SetError(this.txtBilletesRecibidos, "El Campo Cantidad de Billetes Recibidos no puede estar vacio");
                     return;
                 }
-                if (txtBilletesRecibidos.Text == "0")
+                if (int.Parse(txtBilletesRecibidos.Text) == 0)
                 {
                     errorProvider1.SetError(this.txtBilletesRecibidos, "El Campo Cantidad de Billetes Recibidos no puede ser 0");
                     return;

@@ -13,7 +13,7 @@ namespace SAD.Forms
         public LibreriaPersistencia.Interfaces.iAbonosRepositorio _abonosRepositorio;
         public LibreriaPersistencia.Interfaces.iCuentasRepositorio _cuentasRepositorio;
         public LibreriaPersistencia.Interfaces.iTelegramRepositorio _telegramNotifier;
-        private static readonly ILog log = LogManager.GetLogger(typeof(frmTrasladosTransito));
+        private static readonly ILog log = LogManager.GetLogger(typeof(frmAbonos));
         private List<modeloCuentas> cuentas;
 
         public frmAbonos(frmadministracion administracion, LibreriaPersistencia.Interfaces.iAbonosRepositorio abonosRepositorio, LibreriaPersistencia.Interfaces.iCuentasRepositorio cuentasRepositorio, LibreriaPersistencia.Interfaces.iTelegramRepositorio telegramNotifier)
@@ -117,7 +117,7 @@ namespace SAD.Forms
                     return;
                 }
 
-                if (txtMontoAbono.Text == "0")
+                if (decimal.Parse(txtMontoAbono.Text) == 0)
                 {
                     error.SetError(txtMontoAbono, "El campo monto no puede ser 0");
                     return;

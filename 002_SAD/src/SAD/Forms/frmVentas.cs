@@ -48,7 +48,7 @@ namespace SAD.Forms
                     return;
                 }
 
-                if (txtMontoVentas.Text == "0")
+                if (decimal.Parse(txtMontoVentas.Text) == 0)
                 {
                     error.SetError(txtMontoVentas, "El campo monto no puede ser 0");
                     return;

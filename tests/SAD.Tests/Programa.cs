@@ -26,17 +26,20 @@ namespace SAD.Tests
             // Only locals inside the thread: it starts while this type is still being initialized.
             var listo = new ManualResetEventSlim();
             Control control = null;
+            Exception fallo = null;
             var trabajos = cola;
             var h = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
+                // The test host drops a thread's unhandled exception silently, so it is handed on.
+                try { control = new Control(); control.CreateControl(); }
+                catch (Exception e) { fallo = e; }
                 listo.Set();
                 foreach (var accion in trabajos.GetConsumingEnumerable()) accion();
             }) { IsBackground = true };
             h.SetApartmentState(ApartmentState.STA);
             h.Start();
             listo.Wait();
+            if (fallo != null) throw new InvalidOperationException("El hilo de la interfaz no arrancó", fallo);
             marshal = control;
             return h;
         }

@@ -5,5 +5,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build SAD.slnx
 stubs/iniciar.sh
-cd 002_SAD/bin/Debug/net48
+cd SAD/bin/Debug/net48
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono SAD.exe; else exec mono SAD.exe; fi

@@ -29,8 +29,8 @@ namespace LibreriaPersistencia.Repositorios
         /// </summary>
         public async Task<int> registrar(modeloVentas ventas)
         {
-            var jsonContet = new StringContent(JsonSerializer.Serialize(ventas), Encoding.UTF8, "application/json");
-            var response = await _httpClient.PostAsync("ventas/registro", jsonContet);
+            var jsonContent = new StringContent(JsonSerializer.Serialize(ventas), Encoding.UTF8, "application/json");
+            var response = await _httpClient.PostAsync("ventas/registro", jsonContent);
 
             if (response.IsSuccessStatusCode)
             {
@@ -60,8 +60,8 @@ namespace LibreriaPersistencia.Repositorios
         /// </summary>
         public async Task<Boolean> Existe(DateTime fecha, string codigo)
         {
-            var fechaFormated = fecha.ToString("yyyy-MM-dd");
-            var response = await _httpClient.GetAsync($"ventas/existe/{fechaFormated}/{codigo}");
+            var fechaFormateada = fecha.ToString("yyyy-MM-dd");
+            var response = await _httpClient.GetAsync($"ventas/existe/{fechaFormateada}/{codigo}");
             if (response.IsSuccessStatusCode)
             {
                 var contenido = await response.Content.ReadAsStringAsync();

@@ -27,7 +27,7 @@ namespace TelerikWinFormsApp1
         private readonly iCuentasRepositorio _cuentasRepositorio;
         private System.ComponentModel.IContainer components;
         private RadPanel radPanel1;
-        private RadLabel lblnisiarSesion;
+        private RadLabel lblIniciarSesion;
         private RadLabel lbl_nombreusuario;
         private RadLabel lbl_contraseña;
         private RadTextBox txtNombreUsuario;
@@ -46,7 +46,7 @@ namespace TelerikWinFormsApp1
             iPagoRepositorio pagoRepositorio,
             iServiciosRepositorio servicioRepositorio,
             iBancosRepositorio bancosRepositorio,
-            iDepositoRepositorio iDepositoRepositorio,
+            iDepositoRepositorio depositoRepositorio,
             iUsuariosRepositorio usuariosRepositorio,
             iSucursalesRepositorio sucursalesRepositorio,
             iTrasladoRepositorio trasladoRepositorio,
@@ -64,7 +64,7 @@ namespace TelerikWinFormsApp1
             _pagoRepositorio = pagoRepositorio;
             _serviciosRepositorio = servicioRepositorio;
             _bancosRepositorio = bancosRepositorio;
-            _depositoRepositorio = iDepositoRepositorio;
+            _depositoRepositorio = depositoRepositorio;
             _trasladoRepositorio = trasladoRepositorio;
             _sucursalesRepositorio = sucursalesRepositorio;
             _httpClient = httpClient;
@@ -92,11 +92,11 @@ namespace TelerikWinFormsApp1
 
                 // A null result is the only signal of rejected credentials; network or API
                 // failures arrive as exceptions instead.
-                modeloUsuarios usuar =  await _usuarioRepositorio.login(usuario, contrasena);
+                modeloUsuarios usuarioEncontrado = await _usuarioRepositorio.login(usuario, contrasena);
 
-                if (usuar != null)
+                if (usuarioEncontrado != null)
                 {
-                    int rol = usuar.Id_rol;
+                    int rol = usuarioEncontrado.Id_rol;
 
                     // Application.Run is bound to this form, so it is hidden rather than closed;
                     // closing it would end the message loop and the application. ShowDialog then
@@ -104,7 +104,7 @@ namespace TelerikWinFormsApp1
                     this.Hide();
                     // The menu receives the user name as typed and the role from the server's
                     // response.
-                    frmadministracion usuariosMenu = new frmadministracion(_recepcionRepositorio, _pagoRepositorio, _serviciosRepositorio, _bancosRepositorio, _depositoRepositorio, _trasladoRepositorio, _sucursalesRepositorio, _httpClient, usuario, rol, _serviceProvider, _importarPagosServices, _telegramNotifier, _configuration, _ventasRepositorio, _abonosRepositorio, _cuentasRepositorio); ;
+                    frmadministracion usuariosMenu = new frmadministracion(_recepcionRepositorio, _pagoRepositorio, _serviciosRepositorio, _bancosRepositorio, _depositoRepositorio, _trasladoRepositorio, _sucursalesRepositorio, _httpClient, usuario, rol, _serviceProvider, _importarPagosServices, _telegramNotifier, _configuration, _ventasRepositorio, _abonosRepositorio, _cuentasRepositorio);
                     usuariosMenu.ShowDialog();
                     // A dialog is not disposed when it closes, so the menu is released here.
                     usuariosMenu.Dispose();

@@ -38,7 +38,7 @@ namespace TelerikWinFormsApp1
             lbl_user = new Telerik.WinControls.UI.RadLabel();
             btnCerrarSesion = new Telerik.WinControls.UI.RadButton();
             tabs = new System.Windows.Forms.TabControl();
-            despoitotab = new System.Windows.Forms.TabPage();
+            depositotab = new System.Windows.Forms.TabPage();
             trasladotab = new System.Windows.Forms.TabPage();
             recepciontab = new System.Windows.Forms.TabPage();
             pagotab = new System.Windows.Forms.TabPage();
@@ -64,7 +64,7 @@ namespace TelerikWinFormsApp1
             btnNuevoDeposito = new Telerik.WinControls.UI.RadButton();
             btnGuardarDep = new Telerik.WinControls.UI.RadButton();
             radLabel28 = new Telerik.WinControls.UI.RadLabel();
-            dttRegristroTraslado = new System.Windows.Forms.DateTimePicker();
+            dttRegistroTraslado = new System.Windows.Forms.DateTimePicker();
             radLabel32 = new Telerik.WinControls.UI.RadLabel();
             txtNumeroOrdTraslado = new Telerik.WinControls.UI.RadTextBox();
             radLabel27 = new Telerik.WinControls.UI.RadLabel();
@@ -135,7 +135,7 @@ namespace TelerikWinFormsApp1
             errorProvider1 = new System.Windows.Forms.ErrorProvider(components);
             flowLayoutPanel1.SuspendLayout();
             tabs.SuspendLayout();
-            despoitotab.SuspendLayout();
+            depositotab.SuspendLayout();
             trasladotab.SuspendLayout();
             recepciontab.SuspendLayout();
             pagotab.SuspendLayout();
@@ -190,7 +190,7 @@ namespace TelerikWinFormsApp1
             btnTraslado.TabIndex = 1;
             btnTraslado.Text = "Traslado";
             btnTraslado.UseVisualStyleBackColor = false;
-            btnTraslado.Click += transladoboton_Click;
+            btnTraslado.Click += trasladoboton_Click;
             // 
             // btn_recepcion
             // 
@@ -265,7 +265,7 @@ namespace TelerikWinFormsApp1
             // 
             // tabs
             // 
-            tabs.Controls.Add(despoitotab);
+            tabs.Controls.Add(depositotab);
             tabs.Controls.Add(trasladotab);
             tabs.Controls.Add(recepciontab);
             tabs.Controls.Add(pagotab);
@@ -284,34 +284,34 @@ namespace TelerikWinFormsApp1
             tabs.TabIndex = 4;
             tabs.SelectedIndexChanged += tabs_SelectedIndexChanged;
             // 
-            // despoitotab
+            // depositotab
             // 
-            despoitotab.Controls.Add(btnGuardarDep);
-            despoitotab.Controls.Add(btnNuevoDeposito);
-            despoitotab.Controls.Add(txtObservacion);
-            despoitotab.Controls.Add(radLabel12);
-            despoitotab.Controls.Add(txtEmisarioDep);
-            despoitotab.Controls.Add(radLabel17);
-            despoitotab.Controls.Add(txtNumeroDep);
-            despoitotab.Controls.Add(radLabel18);
-            despoitotab.Controls.Add(txtCantidadBilletesDep);
-            despoitotab.Controls.Add(radLabel13);
-            despoitotab.Controls.Add(txtMontoDep);
-            despoitotab.Controls.Add(radLabel14);
-            despoitotab.Controls.Add(cbboxBancos);
-            despoitotab.Controls.Add(radLabel19);
-            despoitotab.Controls.Add(dttEnvioDep);
-            despoitotab.Controls.Add(radLabel15);
-            despoitotab.Controls.Add(txtNumeroOrdenDep);
-            despoitotab.Controls.Add(lblNumeroOrdenDep);
-            despoitotab.Controls.Add(dttRegistroDep);
-            despoitotab.Controls.Add(radLabel16);
-            despoitotab.BackColor = System.Drawing.Color.Silver;
-            despoitotab.Location = new System.Drawing.Point(4, 5);
-            despoitotab.Name = "despoitotab";
-            despoitotab.Size = new System.Drawing.Size(892, 571);
-            despoitotab.TabIndex = 0;
-            despoitotab.Text = "Depósito";
+            depositotab.Controls.Add(btnGuardarDep);
+            depositotab.Controls.Add(btnNuevoDeposito);
+            depositotab.Controls.Add(txtObservacion);
+            depositotab.Controls.Add(radLabel12);
+            depositotab.Controls.Add(txtEmisarioDep);
+            depositotab.Controls.Add(radLabel17);
+            depositotab.Controls.Add(txtNumeroDep);
+            depositotab.Controls.Add(radLabel18);
+            depositotab.Controls.Add(txtCantidadBilletesDep);
+            depositotab.Controls.Add(radLabel13);
+            depositotab.Controls.Add(txtMontoDep);
+            depositotab.Controls.Add(radLabel14);
+            depositotab.Controls.Add(cbboxBancos);
+            depositotab.Controls.Add(radLabel19);
+            depositotab.Controls.Add(dttEnvioDep);
+            depositotab.Controls.Add(radLabel15);
+            depositotab.Controls.Add(txtNumeroOrdenDep);
+            depositotab.Controls.Add(lblNumeroOrdenDep);
+            depositotab.Controls.Add(dttRegistroDep);
+            depositotab.Controls.Add(radLabel16);
+            depositotab.BackColor = System.Drawing.Color.Silver;
+            depositotab.Location = new System.Drawing.Point(4, 5);
+            depositotab.Name = "depositotab";
+            depositotab.Size = new System.Drawing.Size(892, 571);
+            depositotab.TabIndex = 0;
+            depositotab.Text = "Depósito";
             // 
             // trasladotab
             // 
@@ -331,7 +331,7 @@ namespace TelerikWinFormsApp1
             trasladotab.Controls.Add(radLabel27);
             trasladotab.Controls.Add(txtNumeroOrdTraslado);
             trasladotab.Controls.Add(radLabel32);
-            trasladotab.Controls.Add(dttRegristroTraslado);
+            trasladotab.Controls.Add(dttRegistroTraslado);
             trasladotab.Controls.Add(radLabel28);
             trasladotab.BackColor = System.Drawing.Color.Silver;
             trasladotab.Location = new System.Drawing.Point(4, 5);
@@ -596,14 +596,14 @@ namespace TelerikWinFormsApp1
             radLabel28.TabIndex = 0;
             radLabel28.Text = "Fecha Registro:";
             // 
-            // dttRegristroTraslado
+            // dttRegistroTraslado
             // 
-            dttRegristroTraslado.Enabled = false;
-            dttRegristroTraslado.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            dttRegristroTraslado.Location = new System.Drawing.Point(200, 22);
-            dttRegristroTraslado.Name = "dttRegristroTraslado";
-            dttRegristroTraslado.Size = new System.Drawing.Size(241, 23);
-            dttRegristroTraslado.TabIndex = 1;
+            dttRegistroTraslado.Enabled = false;
+            dttRegistroTraslado.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            dttRegistroTraslado.Location = new System.Drawing.Point(200, 22);
+            dttRegistroTraslado.Name = "dttRegistroTraslado";
+            dttRegistroTraslado.Size = new System.Drawing.Size(241, 23);
+            dttRegistroTraslado.TabIndex = 1;
             // 
             // radLabel32
             // 
@@ -1279,8 +1279,8 @@ namespace TelerikWinFormsApp1
             KeyDown += administracionForm_KeyDown;
             flowLayoutPanel1.ResumeLayout(false);
             tabs.ResumeLayout(false);
-            despoitotab.ResumeLayout(false);
-            despoitotab.PerformLayout();
+            depositotab.ResumeLayout(false);
+            depositotab.PerformLayout();
             trasladotab.ResumeLayout(false);
             trasladotab.PerformLayout();
             recepciontab.ResumeLayout(false);
@@ -1332,7 +1332,7 @@ namespace TelerikWinFormsApp1
         private Telerik.WinControls.UI.RadLabel radLabel26;
         private Telerik.WinControls.UI.RadLabel radLabel27;
         private Telerik.WinControls.UI.RadLabel radLabel28;
-        private System.Windows.Forms.TabPage despoitotab;
+        private System.Windows.Forms.TabPage depositotab;
         private Telerik.WinControls.UI.RadButton btnNuevoDeposito;
         private Telerik.WinControls.UI.RadTextBox txtNumeroOrdenDep;
         private Telerik.WinControls.UI.RadLabel lblNumeroOrdenDep;
@@ -1393,7 +1393,7 @@ namespace TelerikWinFormsApp1
         private System.Windows.Forms.DateTimePicker dttRegistroDep;
         private System.Windows.Forms.DateTimePicker dttEnvioDep;
         private System.Windows.Forms.DateTimePicker dttEnvioTraslado;
-        private System.Windows.Forms.DateTimePicker dttRegristroTraslado;
+        private System.Windows.Forms.DateTimePicker dttRegistroTraslado;
         private System.Windows.Forms.DateTimePicker dttRegistroPago;
         public System.Windows.Forms.DateTimePicker dttPago;
         public Telerik.WinControls.UI.RadTextBox txtNumeroTraslado;

@@ -99,9 +99,9 @@ namespace TelerikWinFormsApp1
             cbboxBancos.SelectedIndex = 0;
 
         }
-        private void transladoboton_Click(object sender, EventArgs e)
+        private void trasladoboton_Click(object sender, EventArgs e)
         {
-            Selectedtranslado();
+            Selectedtraslado();
             // The traslado inputs are cleared and locked the same way, and Nuevo unlocks them.
             dttEnvioTraslado.Enabled = false;
             txtEmisarioTraslado.Enabled = false;
@@ -186,7 +186,7 @@ namespace TelerikWinFormsApp1
             lbl_titulo.Text = "Pago";
             tabs.SelectedIndex = 3;
         }
-        private void Selectedtranslado()
+        private void Selectedtraslado()
         {
             lbl_titulo.Text = "Traslado";
             tabs.SelectedIndex = 1;
@@ -258,12 +258,12 @@ namespace TelerikWinFormsApp1
             btnImportarSalida.Enabled = false;
             btnGuardarPago.Enabled = false;
 
-            lbl_user.Text = _usuarioActual.ToString();
+            lbl_user.Text = _usuarioActual;
 
             dttEnvioDep.Value = DateTime.Now;
             dttRegistroDep.Value = DateTime.Now;
             dttEnvioTraslado.Value = DateTime.Now;
-            dttRegristroTraslado.Value = DateTime.Now;
+            dttRegistroTraslado.Value = DateTime.Now;
             dttRegistroPago.Value = DateTime.Now;
             dttPago.Value = DateTime.Now;
 
@@ -756,11 +756,11 @@ namespace TelerikWinFormsApp1
                     try
                     {
                         var nombre = servicioSeleccionado.nombre;
-                        var tiendaNomre = await ObtenerNombreTienda();
+                        var tiendaNombre = await ObtenerNombreTienda();
                         var monto = txtMontoPagado.Text;
                         string mensajePago = $"Se realizó un pago de:" + nombre
                         + " en la sucursal: "
-                        + tiendaNomre + ","
+                        + tiendaNombre + ","
                             +" por un monto de "
                             + monto + "$";
 
@@ -984,7 +984,7 @@ namespace TelerikWinFormsApp1
             // projection below must declare Origen, NumeroOrden, Descripcion, Destino, Monto and
             // Fecha with the same names, order and types, because Concat only joins sequences of
             // one shared anonymous type.
-            var delivereyFiltrados = new[] { new { Origen = "", NumeroOrden = 0, Descripcion = "", Destino = "", Monto = 0M, Fecha = new DateTime() } };
+            var ventasFiltradas = new[] { new { Origen = "", NumeroOrden = 0, Descripcion = "", Destino = "", Monto = 0M, Fecha = new DateTime() } };
 
             var Sucursales = await _sucursalesRepositorio.ObtenerSucursales();
 
@@ -1059,13 +1059,12 @@ namespace TelerikWinFormsApp1
             .Where(r => r.origen.ToString() == codigoSucursal)
             .Select(async r =>
             {
-                int nOrden = r.numero_orden;
                 string nombreSucursal = await buscarNombreSucursal(r.id_sucursal);
 
                 return new
                 {
                     Origen = "",
-                    NumeroOrden = nOrden,
+                    NumeroOrden = r.numero_orden,
                     Descripcion = "Traslado",
                     Destino = nombreSucursal,
                     Monto = r.monto,
@@ -1096,13 +1095,12 @@ namespace TelerikWinFormsApp1
         .Where(r => r.origen.ToString() == codigoSucursal)
         .Select(async r =>
         {
-            int nOrden = r.numero_orden;
             string nombreBanco = await buscarNombreBanco(r.id_banco);
 
             return new
             {
                 Origen = "",
-                NumeroOrden = nOrden,
+                NumeroOrden = r.numero_orden,
                 Descripcion = "Deposito",
                 Destino = nombreBanco,
                 Monto = r.monto,
@@ -1110,11 +1108,11 @@ namespace TelerikWinFormsApp1
             };
         }).ToList());
 
-                var delivereyA = await _ventasRepositorio.ObtenerVentas();
+                var ventas = await _ventasRepositorio.ObtenerVentas();
                 // Ventas match the branch by codigo. The async lambda contains no await, so each
                 // task is already complete, and WhenAll below just unwraps the rows into the
                 // shared type.
-                var delivereys = delivereyA
+                var tareasVentas = ventas
     .Where(r => r.codigo.ToString() == codigoSucursal)
     .AsEnumerable()
     .Select(async r =>
@@ -1134,12 +1132,12 @@ namespace TelerikWinFormsApp1
                 // The merge below tags each kind with a Tipo number only to group the rows: ventas
                 // 0, recepciones 1, pagos 2, traslados 3, depositos 4, each group sorted by date.
                 // The date window is applied to all kinds after merging.
-                delivereyFiltrados = await Task.WhenAll(delivereys);
+                ventasFiltradas = await Task.WhenAll(tareasVentas);
 
                 // Combinar y ordenar los resultados por tipo y fecha
                 var combinados = recepcionesFiltradas
                     .Select(r => new { Tipo = 1, Data = r })
-                    .Concat(delivereyFiltrados.Select(r => new { Tipo = 0, Data = r }))
+                    .Concat(ventasFiltradas.Select(r => new { Tipo = 0, Data = r }))
                     .Concat(pagosFiltrados.Select(r => new { Tipo = 2, Data = r }))
                     .Concat(trasladosFiltrados.AsEnumerable().Select(r => new { Tipo = 3, Data = r }))
                     .Concat(depositoFiltrados.Select(r => new { Tipo = 4, Data = r }))

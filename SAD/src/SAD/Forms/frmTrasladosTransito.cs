@@ -194,7 +194,7 @@ namespace SAD.Forms
         /// Copies the grid's current row into the main form's reception fields, then closes this
         /// dialog.
         /// </summary>
-        private void LLenarcampos(int rowIndex)
+        private void LlenarCampos(int rowIndex)
         {
             if (grdTrasladosTransito.CurrentRow is GridViewDataRowInfo currentRow)
             {
@@ -241,7 +241,7 @@ namespace SAD.Forms
                 if (grdTrasladosTransito.SelectedRows.Count > 0)
                 {
                     int selectedRowIndex = grdTrasladosTransito.SelectedRows[0].Index;
-                    LLenarcampos(selectedRowIndex);
+                    LlenarCampos(selectedRowIndex);
                 }
                 else
                 {
@@ -260,7 +260,7 @@ namespace SAD.Forms
             // Skips rows with a negative index, such as the header row.
             if (e.RowIndex >= 0)
             {
-                LLenarcampos(e.RowIndex);
+                LlenarCampos(e.RowIndex);
             }
 
         }

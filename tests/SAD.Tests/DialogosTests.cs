@@ -11,7 +11,7 @@ using static SAD.Tests.Programa;
 
 namespace SAD.Tests
 {
-    /// <summary>Jobs 11-13: the F1, F2 and F3 dialogs, opened from the menu's KeyDown as a user opens them.</summary>
+    /// <summary>The F1, F2 and F3 dialogs, opened from the menu's KeyDown as a user opens them.</summary>
     public class DialogosTests
     {
         private static readonly Random azar = new Random();

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SAD.Tests
 {
-    /// <summary>Job 8's read of SALIDASCAJA_DOLARES from SPDV (the SQL Server stand-in over stubs/ServidorSql/spdv.sql).</summary>
+    /// <summary>The pago import's read of SALIDASCAJA_DOLARES from SPDV (the SQL Server stand-in over stubs/ServidorSql/spdv.sql).</summary>
     public class ImportarPagosTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using static SAD.Tests.Programa;
 
 namespace SAD.Tests
 {
-    /// <summary>Jobs 4-10 and 14 from the menu, checked in the API, Telegram and the grid; amounts are random.</summary>
+    /// <summary>The menu's movements, the pago import, the report and logout, checked in the API, Telegram and the grid; amounts are random.</summary>
     public class MenuTests
     {
         private static readonly IOptions<ApiSettings> api = Options.Create(new ApiSettings { BaseUrl = Entorno.ApiBaseUrl });

@@ -156,7 +156,7 @@ namespace SAD.Forms
             this.pictReiniciar.Name = "pictReiniciar";
             this.pictReiniciar.Size = new System.Drawing.Size(20, 22);
             this.pictReiniciar.TabIndex = 7;
-            this.pictReiniciar.ImageLoaded += new System.EventHandler(this.radPictureBox1_ImageLoaded);
+            this.pictReiniciar.ImageLoaded += new System.EventHandler(this.pictReiniciar_ImageLoaded);
             this.pictReiniciar.Click += new System.EventHandler(this.pictReiniciar_Click);
             // 
             // frmTrasladosTransito

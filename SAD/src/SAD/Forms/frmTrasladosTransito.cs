@@ -304,7 +304,7 @@ namespace SAD.Forms
             }
         }
 
-        private void radPictureBox1_ImageLoaded(object sender, EventArgs e)
+        private void pictReiniciar_ImageLoaded(object sender, EventArgs e)
         {
 
         }
